@@ -1,0 +1,11 @@
+using Microsoft.Practices.Prism.Events;
+
+namespace LANNERIX.Dratara.Modules.Altatec.CCPatientVisit.Events
+{
+  /// <summary>
+  /// Prism event that carries a patient visit as its payload.
+  /// </summary>
+  public class FindCCPatientVisitEvent : CompositePresentationEvent<BusinessEntities.CCPatientVisit>
+  {
+  }
+}

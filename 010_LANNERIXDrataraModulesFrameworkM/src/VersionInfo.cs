@@ -1,0 +1,5 @@
+using System.Reflection;
+[assembly: AssemblyVersion("1.0.1.0")]
+namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
+{
+}

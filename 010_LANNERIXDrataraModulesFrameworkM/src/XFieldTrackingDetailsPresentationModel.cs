@@ -1,0 +1,355 @@
+using System;
+using System.Windows;
+using System.ComponentModel;
+using System.Reflection;
+using System.Collections.Generic;
+using Microsoft.Practices.Prism.Commands;
+using Microsoft.Practices.Prism.Regions;
+using Microsoft.Practices.Unity;
+using LANNERIX.Dratara.Framework.Security;
+using LANNERIX.Dratara.Framework.Helper;
+using LANNERIX.Dratara.Framework.Security.User;
+using LANNERIX.Dratara.Modules.Framework.ModuleManager.Properties;
+using LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities;
+
+namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
+{
+    /// <summary>
+    /// Presentation model behind the field tracking details view. It wraps one XConfigLogFields,
+    /// whose fields choose which data changes are logged. Single fields are checked through
+    /// IDataErrorInfo and the whole entry is checked in Save.
+    /// </summary>
+    public class XFieldTrackingDetailsPresentationModel : INotifyPropertyChanged, IDataErrorInfo
+    {
+        private IUnityContainer Container;
+        private IRegionManager RegionManager;
+        public Dictionary<string, ControlRight> ControlRights;
+        protected P2MessageStack myMessageStack = new P2MessageStack();
+
+        #region Constructors
+
+        public XFieldTrackingDetailsPresentationModel(IXFieldTrackingDetailsView view,
+                                                                          XConfigLogFields model,
+                                                                          IUnityContainer container,
+                                                                          IRegionManager regionManager)
+        {
+            // Any exception during setup is logged and not rethrown, so the caller still receives
+            // the instance, possibly with some members unset.
+            try
+            {
+                View = view;
+                Container = container;
+                RegionManager = regionManager;
+                Model = model;
+                // Rights are looked up by the module name from settings together with this view's
+                // name.
+                ControlRights = Model.GetControls(Settings.Default.ModuleName, "XFieldTrackingDetailsView");
+
+                XFieldTrackingSaveCommand = new DelegateCommand<object>(OnXFieldTrackingSaveExecute, OnXFieldTrackingSaveCanExecute);
+                XFieldTrackingSaveAndNewCommand = new DelegateCommand<object>(OnXFieldTrackingSaveAndNewExecute, OnXFieldTrackingSaveAndNewCanExecute);
+                // Becomes true only after a successful Save and New, so code reading it after the
+                // close can tell which button ended the dialog.
+                IsSaveAndNew = false;
+
+                // Both commands exist before the view gets this object, and RefreshView then
+                // pushes every bound field to the view.
+                View.Model = this;
+
+                RefreshView();
+            }
+            catch (Exception theException)
+            {
+                P2ExceptionHandler.LogException(theException, String.Format("{0}.{1}", GetType().Name, MethodBase.GetCurrentMethod().Name));
+            }
+        }
+        #endregion
+
+        #region Views
+        private IXFieldTrackingDetailsView _View;
+        public IXFieldTrackingDetailsView View
+        {
+            get { return this._View; }
+            set { this._View = value; }
+        }
+
+        private XConfigLogFields _Model;
+        public XConfigLogFields Model
+        {
+            get { return this._Model; }
+            set { this._Model = value; }
+        }
+
+        /// <summary>
+        /// Message Stack
+        /// </summary>
+        public P2MessageStack MessageStack
+        {
+            get
+            {
+                return myMessageStack;
+            }
+            set
+            {
+                myMessageStack = value;
+                OnPropertyChanged("MessageStack");
+            }
+        }
+
+        private bool _IsSaveAndNew;
+        /// <summary>
+        /// Determines whether or not the Save and New button on the detail view has been selected.
+        /// </summary>
+        public bool IsSaveAndNew
+        {
+            get { return this._IsSaveAndNew; }
+            set { this._IsSaveAndNew = value; }
+        }
+
+       /// <summary>
+       /// Setters write straight into Model, so edits stay on that object even when the view is not
+       /// saved.
+       /// </summary>
+       public int TrackingId
+        {
+            get { 
+                return Model.TrackingId;
+            }
+            set
+            {
+                Model.TrackingId = value;
+                OnPropertyChanged("TrackingId");
+            }
+        }
+
+       public string FieldEntityName
+        {
+            get { 
+                return Model.FieldEntityName;
+            }
+            set
+            {
+                Model.FieldEntityName = value;
+                OnPropertyChanged("FieldEntityName");
+            }
+        }
+
+        public string FieldName
+        {
+            get
+            {
+                return Model.FieldName;
+            }
+            set
+            {
+                Model.FieldName = value;
+                OnPropertyChanged("FieldName");
+            }
+        }
+
+        public string ModuleName
+        {
+            get
+            {
+                return Model.ModuleName;
+            }
+            set
+            {
+                Model.ModuleName = value;
+                OnPropertyChanged("ModuleName");
+            }
+        }
+
+        public bool ModelIsModified
+        {
+            get { return Model.Modified; }
+        }
+
+        public Module ParentModule
+        {
+            get
+            {
+                return Model.ParentModule;
+            }
+        }
+
+        #endregion
+
+        #region Commands
+
+        #region Save Command
+        private DelegateCommand<object> _XFieldTrackingSaveCommand;
+        public DelegateCommand<object> XFieldTrackingSaveCommand
+        {
+            get { return this._XFieldTrackingSaveCommand; }
+            set { this._XFieldTrackingSaveCommand = value; }
+        }
+
+        private void OnXFieldTrackingSaveExecute(object sourceAccount)
+        {
+            // Runs before Save so that validation reads the model after the focused control has
+            // been updated.
+            View.UpdateFocusedControl();
+            if (Save())
+            {
+                // Raised only after validation passed, before the view closes with a positive
+                // result.
+                Model.OnAllPropertiesChanged();
+                View.Close(true);
+            }
+            else
+            {
+                // On failure the view stays open and shows the newly filled messages and field
+                // errors.
+                RefreshView();
+            }
+        }
+
+        private bool OnXFieldTrackingSaveCanExecute(object sourceAccount)
+        {
+            // Always enabled, and nothing raises CanExecuteChanged.
+            return true;
+        }
+        #endregion
+
+        #region Save and New Command
+        private DelegateCommand<object> _XFieldTrackingSaveAndNewCommand;
+        public DelegateCommand<object> XFieldTrackingSaveAndNewCommand
+        {
+            get { return this._XFieldTrackingSaveAndNewCommand; }
+            set { this._XFieldTrackingSaveAndNewCommand = value; }
+        }
+
+        private void OnXFieldTrackingSaveAndNewExecute(object sourceAccount)
+        {
+            try
+            {
+                View.UpdateFocusedControl();
+                if (Save())
+                {
+                    Model.OnAllPropertiesChanged();
+                    // Set before Close so that code handling the close can read it and start a new
+                    // entry.
+                    IsSaveAndNew = true;
+                    View.Close(true);
+                }
+                else
+                {
+                    RefreshView();
+                }
+            }
+            catch (Exception theException)
+            {
+                // An exception is logged here and the view stays open.
+                P2ExceptionHandler.LogException(theException, String.Format("{0}.{1}", GetType().Name, MethodBase.GetCurrentMethod().Name));
+            }
+        }
+
+        private bool OnXFieldTrackingSaveAndNewCanExecute(object sourceAccount)
+        {
+            return true;
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Save refills the stack in place without its setter, so these events are what make the
+        /// view show the new messages.
+        /// </summary>
+        public void RefreshView()
+        {
+            OnPropertyChanged("MessageStack");
+            OnPropertyChanged("ModuleName");
+            OnPropertyChanged("TrackingId");
+            OnPropertyChanged("FieldEntityName");
+            OnPropertyChanged("FieldName");
+
+        }
+
+        /// <summary>
+        /// This method validates the corresponding Domain Object against 
+        /// a set of rules to insure that the Model being persisted is valid.
+        /// </summary>
+        /// <returns>true, if the Model is valid; otherwise false.</returns>
+        public bool Save()
+        {
+            try
+            {
+                // Cleared first so that messages from an earlier attempt do not decide this
+                // result.
+                MessageStack.Clear();
+                MessageStack.AddRange(Model.Validator.Validate(Model));
+                // Only a red overall status blocks. Any other status counts as valid.
+                if (MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.red)
+                {
+                    return false;
+                }
+                else
+                {
+                    return true;
+                }
+            }
+            catch (Exception theException)
+            {
+                // An exception counts as invalid, so the view stays open.
+                P2ExceptionHandler.LogException(theException, String.Format("{0}.{1}", GetType().Name, MethodBase.GetCurrentMethod().Name));
+                return false;
+            }
+
+        }
+
+        #endregion
+
+        #region IDataErrorInfo Members
+
+        #region INotifyPropertyChanged
+        public event PropertyChangedEventHandler PropertyChanged;
+        private void OnPropertyChanged(string propertyName)
+        {
+            // A local copy keeps a listener removed between the check and the call from causing a
+            // call on null.
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null) handler(this, new PropertyChangedEventArgs(propertyName));
+        }
+        #endregion
+        public string Error
+        {
+            // Errors are reported per field through the indexer, never for the whole object.
+            get { return null; }
+        }
+
+        /// <summary>
+        /// WPF calls this for each bound property name. It returns null when the field is valid.
+        /// </summary>
+        public string this[string columnName]
+        {
+            get
+            {
+                string result = null;
+                P2MessageStack messages = this.Model.Validator.ValidateProperty(Model, columnName);
+                if (messages != null && messages.Count > 0)
+                {
+                    // Every message not marked exactly "green" counts, including a null status.
+                    // Texts are joined by newlines: "A" and "B" give "A\nB".
+                    foreach (P2TransactionMessage theMessage in messages)
+                    {
+                        //If this is not a success message, then we should generate and error.
+                        if (theMessage.TransactionStatus != "green")
+                        {
+                            if (result == null)
+                                result = theMessage.MessageText;
+                            else
+                                result = result + "\n" + theMessage.MessageText;
+                        }
+                    }
+                }
+                return result;
+            }
+        }
+
+        #endregion
+    }
+}

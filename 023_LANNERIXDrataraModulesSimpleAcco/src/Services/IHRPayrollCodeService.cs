@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode.BusinessEntities;
+
+namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode.Services
+{
+    public interface IHRPayrollCodeService
+    {
+        List<HRPayrollCode> RetrieveHRPayrollCodes();
+        /// <summary>
+        /// Returns only the codes that match the fields set on the template; the overload without a
+        /// template returns all codes.
+        /// </summary>
+        List<HRPayrollCode> RetrieveHRPayrollCodes(HRPayrollCode templatePayrollCode);
+    }
+}

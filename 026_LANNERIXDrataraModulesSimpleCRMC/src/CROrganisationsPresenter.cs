@@ -1,0 +1,43 @@
+using LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.BusinessEntities;
+using LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.DAL;
+using System;
+using System.Reflection;
+
+
+using LANNERIX.Dratara.Framework.Helper;
+using Microsoft.Practices.Prism.Regions;
+using Microsoft.Practices.Unity;
+
+namespace LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation
+{
+    /// <summary>
+    /// Wires the organisation screen to its list presenter; the list presenter's view becomes this
+    /// screen's header.
+    /// </summary>
+    public class CROrganisationsPresenter
+    {
+        IUnityContainer container;
+        IRegionManager regionManager;
+        ICROrganisationsListPresenter listPresenter;
+
+        public CROrganisationsPresenter(ICROrganisationsView view, ICROrganisationsListPresenter listPresenter, IUnityContainer container, IRegionManager regionManager)
+        {
+            // Construction failures are logged, not rethrown, so a failed SetHeader still yields a
+            // presenter, possibly with View set.
+            try
+            {
+                this.container = container;
+                this.regionManager = regionManager;
+                this.View = view;
+                this.listPresenter = listPresenter;
+                this.View.SetHeader(this.listPresenter.View);
+            }
+            catch (Exception ex)
+            {
+                P2ExceptionHandler.LogException(ex,
+                    string.Format("{0}.{1}", this.GetType().Name, MethodBase.GetCurrentMethod().Name));
+            }
+        }
+        public ICROrganisationsView View { get; set; }
+    }
+}
