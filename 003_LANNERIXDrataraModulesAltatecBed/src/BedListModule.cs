@@ -1,6 +1,6 @@
 using System;
 using Microsoft.Practices.Prism.Modularity;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Prism.Regions;
 using LANNERIX.Dratara.Modules.Altatec.BedList.Services;
 using LANNERIX.Dratara.Modules.Altatec.BedList.Properties;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Configuration;
 using LANNERIX.Dratara.Modules.Altatec.CCPatient.Services;

@@ -1,7 +1,7 @@
 using System;
 using LANNERIX.Dratara.Modules.Altatec.CCPatient.Services;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Modules.Altatec.CCPatient.Events;
 using Microsoft.Practices.Prism.Regions;
 using LANNERIX.Dratara.Framework.Helper;

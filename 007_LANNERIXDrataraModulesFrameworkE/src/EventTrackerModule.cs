@@ -6,7 +6,7 @@ namespace LANNERIX.Dratara.Modules.Framework.EventTracker
     using System.Collections.Generic;
 
     using Microsoft.Practices.Prism.Modularity;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Microsoft.Practices.Prism.Regions;
 
 

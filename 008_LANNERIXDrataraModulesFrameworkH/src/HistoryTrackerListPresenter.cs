@@ -1,7 +1,7 @@
 using System;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Modules.Framework.HistoryTracker.Services;
 using LANNERIX.Dratara.Modules.Framework.HistoryTracker.BusinessEntities;
 using LANNERIX.Dratara.Modules.Framework.HistoryTracker.Events;

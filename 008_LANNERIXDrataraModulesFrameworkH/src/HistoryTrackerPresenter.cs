@@ -3,7 +3,7 @@ using Microsoft.Practices.Prism.Events;
 using LANNERIX.Dratara.Modules.Framework.HistoryTracker.BusinessEntities;
 using LANNERIX.Dratara.Modules.Framework.HistoryTracker.Events;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Framework.Helper;
 
 namespace LANNERIX.Dratara.Modules.Framework.HistoryTracker

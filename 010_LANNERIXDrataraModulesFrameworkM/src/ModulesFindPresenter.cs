@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Win32;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Workflows;

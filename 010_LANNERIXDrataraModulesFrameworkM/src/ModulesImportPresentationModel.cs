@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Framework.Helper;
 using System.Windows.Controls;
 using Microsoft.Practices.Prism.Commands;

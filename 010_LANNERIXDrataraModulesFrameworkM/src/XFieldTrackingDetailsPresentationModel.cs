@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Collections.Generic;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Framework.Security;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Security.User;

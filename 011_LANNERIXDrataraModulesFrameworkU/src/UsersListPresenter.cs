@@ -1,7 +1,7 @@
 using System;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Framework.Helper;
 using UserBO = LANNERIX.Dratara.Modules.Framework.User.BusinessEntities.User;
 using LANNERIX.Dratara.Modules.Framework.User.Services;

@@ -8,7 +8,7 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
     using System.Collections.ObjectModel;
     using LANNERIX.Dratara.Modules.Framework.UserGroup.Services;
     using System.ComponentModel;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Microsoft.Practices.Prism.Regions;
     using BE = LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities;
     using System.Collections.Generic;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Framework.Infrastructure;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiCheque.BusinessEntities;
 

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Linq;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Framework.Helper;
 using FiFiscalYearBE = LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.BusinessEntities;
 using FiFiscalYearServiceAgent = LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.Services;

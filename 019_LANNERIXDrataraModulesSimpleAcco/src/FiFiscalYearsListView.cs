@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Input;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Prism.ViewModel;
 using LANNERIX.Dratara.Modules.SimpleAccounting.Infrastructure;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.Events;

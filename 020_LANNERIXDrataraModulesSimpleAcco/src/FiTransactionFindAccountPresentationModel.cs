@@ -4,7 +4,7 @@ using System.ComponentModel;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Views;
 using LANNERIX.Dratara.Models;
 using Microsoft.Practices.Prism.Commands;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Prism.Regions;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,7 @@ using LANNERIX.Dratara.Framework.Infrastructure;
 using Microsoft.Practices.Prism;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Linq;
 using LANNERIX.Dratara.Framework.Infrastructure.Extentions;
 using ServerCommon.Exceptions;

@@ -13,7 +13,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
     using Microsoft.Practices.Prism.Events;
     using Microsoft.Practices.Prism.Modularity;
     using Microsoft.Practices.Prism.Regions;
-    using Microsoft.Practices.Unity;
+    using Unity;
     #endregion
 
     /// <summary>

@@ -5,7 +5,7 @@ using LANNERIX.Dratara.Framework.Helper;
 using System.Windows;
 using System.Windows.Threading;
 using Microsoft.Practices.Prism.Commands;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Framework.Infrastructure.Infrastructure.Interface;
 using System.Windows.Input;
 using System.Transactions;

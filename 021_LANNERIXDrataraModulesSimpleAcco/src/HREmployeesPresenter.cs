@@ -1,6 +1,6 @@
 using System;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Modules.SimpleAccounting.HREmployee.BusinessEntities;
 using LANNERIX.Dratara.Framework.Helper;
 

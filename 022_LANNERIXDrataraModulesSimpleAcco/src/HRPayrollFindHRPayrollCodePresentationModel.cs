@@ -11,7 +11,7 @@ using Microsoft.Practices.Prism.Modularity;
 
 using Microsoft.Practices.Prism.Logging;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Windows.Input;
 using LANNERIX.Dratara.Framework.Misc.GenericMessageBox;
 using LANNERIX.Dratara.Framework.Misc;

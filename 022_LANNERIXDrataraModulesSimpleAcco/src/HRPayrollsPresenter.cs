@@ -6,7 +6,7 @@ using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll.BusinessEntities;
 using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll.Services;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll
 {

@@ -3,7 +3,7 @@ using LANNERIX.Dratara.Framework.Helper.Patterns;
 using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode.BusinessEntities;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using LANNERIX.Dratara.Framework.Helper;
 

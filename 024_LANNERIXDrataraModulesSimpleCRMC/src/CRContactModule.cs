@@ -1,6 +1,6 @@
 using System;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Modules.SimpleCRM.CRContact.Services;
 using Microsoft.Practices.Prism.Modularity;

@@ -10,7 +10,7 @@ using xml = System.Xml;
 using linqE = System.Data.Linq.ChangeAction;
 
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Modules.SimpleCRM.CRContact.DAL;
 using LANNERIX.Dratara.Modules.SimpleCRM.CRContact.BusinessEntities;

@@ -3,7 +3,7 @@ using System;
 using System.Windows;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 using LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.Events;
 using LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.Services;
 using LANNERIX.Dratara.Framework.Helper;

@@ -6,7 +6,7 @@ using System.Reflection;
 
 using LANNERIX.Dratara.Framework.Helper;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation
 {

@@ -4,7 +4,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct
     using Framework.Helper;
     using Microsoft.Practices.Prism.Modularity;
     using Microsoft.Practices.Prism.Regions;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.Services;
 
     /// <summary>

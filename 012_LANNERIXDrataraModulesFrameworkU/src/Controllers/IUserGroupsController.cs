@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Prism.Events;
 
 using LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities;
