@@ -7,7 +7,7 @@ using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Workflows;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Modules.Altatec.BedList.BusinessEntities;
 using LANNERIX.Dratara.Modules.Altatec.BedList.Events;
 using LANNERIX.Dratara.Modules.Altatec.BedList.Properties;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Microsoft.Practices.Prism.Commands;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Workflows;
 using Microsoft.Win32;

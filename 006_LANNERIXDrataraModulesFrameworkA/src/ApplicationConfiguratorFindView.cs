@@ -5,7 +5,7 @@ using System.Data.Objects;
 using System.Windows.Threading;
 using System.Windows.Media.Animation;
 using System.Windows.Controls;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 
 
 

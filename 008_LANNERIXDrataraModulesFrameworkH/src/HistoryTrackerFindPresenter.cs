@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Modules.Framework.HistoryTracker.Services;
 using LANNERIX.Dratara.Modules.Framework.HistoryTracker.BusinessEntities;
 using LANNERIX.Dratara.Framework.Helper.Workflows;

@@ -8,7 +8,7 @@ using Unity;
 using Microsoft.Win32;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Workflows;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities;
 using LANNERIX.Dratara.Modules.Framework.ModuleManager.Services;
 using Ionic.Zip;

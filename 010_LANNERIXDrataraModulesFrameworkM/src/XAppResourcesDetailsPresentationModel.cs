@@ -8,7 +8,7 @@ using Microsoft.Practices.Prism.Regions;
 using Unity;
 using LANNERIX.Dratara.Framework.Security;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Modules.Framework.ModuleManager.Properties;
 using LANNERIX.Dratara.Modules.Framework.ModuleManager.Services;
 using LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities;
@@ -309,7 +309,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
                 MessageStack.Clear();
                 MessageStack.AddRange(Model.Validator.Validate(Model));
                 // Only a red overall status blocks. Any other status counts as valid.
-                if (MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.red)
+                if (MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Red)
                 {
                     return false;
                 }

@@ -3,7 +3,7 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
     using System;
     using System.Windows;
     using Microsoft.Practices.Prism.Commands;
-    using LANNERIX.Dratara.Framework.Security.User;
+    using static LANNERIX.Dratara.Framework.Security.User;
     using LANNERIX.Dratara.Framework.Helper;
     using System.Collections.ObjectModel;
     using LANNERIX.Dratara.Modules.Framework.UserGroup.Services;

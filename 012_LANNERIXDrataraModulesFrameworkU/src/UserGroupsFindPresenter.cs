@@ -5,7 +5,7 @@ using System.Reflection;
 using Microsoft.Practices.Prism.Commands;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Workflows;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.Services;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.Properties;

@@ -14,7 +14,7 @@ using System.Reflection;
 
 using LANNERIX.Dratara.Framework.Helper;
 using Microsoft.Practices.Prism.Commands;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Modules.RealEstate.REPlot.BusinessEntities;
 using LANNERIX.Dratara.Modules.RealEstate.REPlot.Services;
 using LANNERIX.Dratara.Modules.RealEstate.REPlot.Properties;

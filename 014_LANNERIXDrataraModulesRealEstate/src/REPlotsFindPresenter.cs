@@ -9,7 +9,7 @@ using LANNERIX.Dratara.Modules.RealEstate.REPlot.Properties;
 using LANNERIX.Dratara.Modules.RealEstate.REPlot.Services; 
 using LANNERIX.Dratara.Framework.Helper; 
 using LANNERIX.Dratara.Framework.Helper.Workflows; 
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 
 namespace LANNERIX.Dratara.Modules.RealEstate.REPlot 
 { 

@@ -6,7 +6,7 @@ using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Workflows;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Events;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Services;

@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Windows;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Workflows;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Modules.SimpleCRM.CRCorrespondence.BusinessEntities;
 using LANNERIX.Dratara.Modules.SimpleCRM.CRCorrespondence.Events;
 using LANNERIX.Dratara.Modules.SimpleCRM.CRCorrespondence.Properties;

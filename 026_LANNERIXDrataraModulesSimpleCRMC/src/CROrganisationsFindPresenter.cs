@@ -9,7 +9,7 @@ using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Workflows;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.BusinessEntities;
 using LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.Events;
 using LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.Properties;

@@ -6,7 +6,7 @@ using System.Windows;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Logging;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 using LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.BusinessEntities;
 using LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.DAL;
 using LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.Services;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using System.ComponentModel;
 
-using LANNERIX.Dratara.Framework.Security.User;
+using static LANNERIX.Dratara.Framework.Security.User;
 
 using LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice.BusinessEntities;
 using LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice.Services;

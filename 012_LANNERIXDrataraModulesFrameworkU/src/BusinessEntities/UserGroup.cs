@@ -366,7 +366,7 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities
                     // Any red message blocks the commit, including one returned by a right item.
                     // Without Complete, disposing the scope rolls back everything, including the
                     // SaveChanges calls made for deleted special rights.
-                    if (msg.StatusMessage.MessageStatus != P2ValidationStatus.red)
+                    if (msg.StatusMessage.MessageStatus != P2ValidationStatus.Red)
                     {
                       datacontext.SaveChanges();
                       scope.Complete();

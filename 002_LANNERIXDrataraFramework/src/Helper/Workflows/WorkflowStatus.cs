@@ -4,10 +4,8 @@ using System.Linq;
 using System.Data.Objects;
 using System.Reflection;
 using LANNERIX.Dratara.Framework.Helper.DAL;
-using LANNERIX.Dratara.Framework.Helper.ExtensionMethods;
 using LANNERIX.Dratara.Framework.Helper.Configuration;
 using LANNERIX.Dratara.Framework.Helper.Properties;
-using LANNERIX.Dratara.Framework.Helper.Logging;
 
 namespace LANNERIX.Dratara.Framework.Helper.Workflows
 {
