@@ -2,6 +2,8 @@ using System.Data.Objects;
 using System.Data.EntityClient;
 using LANNERIX.Dratara.Modules.Framework.HistoryTracker.BusinessEntities; 
 
+[assembly: System.Data.Objects.DataClasses.EdmSchema]
+
 namespace LANNERIX.Dratara.Modules.Framework.HistoryTracker.DAL
 {
     /// <summary>

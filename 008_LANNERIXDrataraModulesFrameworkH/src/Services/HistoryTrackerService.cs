@@ -42,9 +42,9 @@ namespace LANNERIX.Dratara.Modules.Framework.HistoryTracker.Services
         }
 
         /// <summary>
-        /// UserID is the only filter taken from the template. A null or empty UserID returns all
-        /// entries. Contains matches a substring, so "ann" matches "joanna". The template itself
-        /// must not be null.
+        /// UserID and EntityFieldName are the filters taken from the template. A null or empty
+        /// filter matches all entries. Contains matches a substring, so "ann" matches "joanna". The
+        /// template itself must not be null.
         /// </summary>
         public List<BusinessEntities.HistoryTracker> RetrieveHistoryTracker(BusinessEntities.HistoryTracker templateUserLogs)
         {
@@ -56,6 +56,7 @@ namespace LANNERIX.Dratara.Modules.Framework.HistoryTracker.Services
             {
                 var linqUserLogs = from lx in context.XLogUserProcessLogging
                                    where (string.IsNullOrEmpty(templateUserLogs.UserID) || lx.UserID.Contains(templateUserLogs.UserID))
+                                         && (string.IsNullOrEmpty(templateUserLogs.EntityFieldName) || lx.EntityFieldName.Contains(templateUserLogs.EntityFieldName))
                                    select lx;
 
                 foreach (XLogUserProcessLogging uLog in linqUserLogs)
