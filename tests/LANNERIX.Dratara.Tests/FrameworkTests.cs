@@ -29,11 +29,11 @@ namespace LANNERIX.Dratara.Tests
         public void MessageStackReportsItsMostSeriousMessage()
         {
             var stack = new P2MessageStack();
-            Assert.Equal(P2ValidationStatus.None, stack.StatusMessage.MessageStatus);
-
             stack.Add(new P2TransactionMessage("info", "history"));
-            stack.Add(new P2TransactionMessage("green", "saved"));
             Assert.Equal(P2ValidationStatus.Green, stack.StatusMessage.MessageStatus);
+
+            stack.Add(new P2TransactionMessage(P2ValidationStatus.Ok, "checked"));
+            Assert.Equal(P2ValidationStatus.Ok, stack.StatusMessage.MessageStatus);
 
             var red = new P2TransactionMessage("red", "not saved");
             stack.Add(red);

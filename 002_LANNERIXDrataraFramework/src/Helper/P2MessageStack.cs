@@ -8,8 +8,8 @@ namespace LANNERIX.Dratara.Framework.Helper
     public class P2MessageStack : List<P2TransactionMessage>
     {
         /// <summary>
-        /// The most serious message; the first of equals. An empty stack gives a message with
-        /// status None.
+        /// The most serious message; the first of equals. A stack with nothing above None (empty,
+        /// or only "info") gives a Green message: nothing is wrong.
         /// </summary>
         public P2TransactionMessage StatusMessage
         {
@@ -19,7 +19,7 @@ namespace LANNERIX.Dratara.Framework.Helper
                 foreach (P2TransactionMessage message in this)
                     if (message.MessageStatus > worst.MessageStatus)
                         worst = message;
-                return worst;
+                return worst.MessageStatus == P2ValidationStatus.None ? new P2TransactionMessage(P2ValidationStatus.Green, "") : worst;
             }
         }
     }
