@@ -70,7 +70,7 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.BusinessEntities
                     _countries.Clear();
 
 
-                    string connectionStringAksScram = Configuration.ConfigurationSetUp.GetEntConnectionString("Business", Settings.Default.EntityResources);
+                    string connectionStringAksScram = Dratara.Framework.Helper.Configuration.ConfigurationSetUp.GetEntConnectionString("Business", Settings.Default.EntityResources);
                     using (CROrganisationDataContext entityContext = new CROrganisationDataContext(connectionStringAksScram))
                     {
                         var data = from act in entityContext.XConfigCountry
