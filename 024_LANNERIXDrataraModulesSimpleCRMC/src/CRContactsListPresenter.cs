@@ -28,18 +28,25 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CRContact
             this.regionManager = regionManager;
 
             // Both subscriptions use Prism's default weak reference, so they stay live only while
-            // this presenter is held elsewhere, as the view's event handlers here do.
+            // this presenter is held elsewhere, as the view's event handlers here do. The tokens
+            // are static: a new presenter first removes the earlier one's subscription, so a
+            // presenter left over from an earlier Show or Hide opens no second dialog.
             FindCRContactEvent findCRContactEvent = _eventAggregator.GetEvent<FindCRContactEvent>();
-            findCRContactEvent.Subscribe(FindCRContact);
+            if (findSubscriptionToken != null) findCRContactEvent.Unsubscribe(findSubscriptionToken);
+            findSubscriptionToken = findCRContactEvent.Subscribe(FindCRContact);
 
             AddCRContactEvent addCRContactEvent = _eventAggregator.GetEvent<AddCRContactEvent>();
-            addCRContactEvent.Subscribe(OpenCRContact);
+            if (addSubscriptionToken != null) addCRContactEvent.Unsubscribe(addSubscriptionToken);
+            addSubscriptionToken = addCRContactEvent.Subscribe(OpenCRContact);
 
             // The selection handler is empty, so selecting a row in the list does nothing.
             View.CRContactSelected += (sender, e) => { };
             View.CRContactOpened += (sender, e) => { OnCRContactOpened(sender, e); };
             crContactService = CRContactService;
         }
+
+        private static SubscriptionToken findSubscriptionToken = null;
+        private static SubscriptionToken addSubscriptionToken = null;
 
         private ICRContactsListView view;
         public ICRContactsListView View

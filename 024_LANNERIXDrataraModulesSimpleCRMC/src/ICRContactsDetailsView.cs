@@ -8,6 +8,7 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CRContact
 		FlowDirection FlowDirection { get; set; }
 		bool? ShowDialog();
 		void Close();
+		void UpdateFocusedControl();
         /// <summary>
         /// True when the view may close; it may prompt and save first.
         /// </summary>

@@ -10,11 +10,9 @@ using text = System.Text;
 using col = System.Collections;
 using xml = System.Xml;
 using linqE = System.Data.Linq.ChangeAction;
-using LANNERIX.IServices;
 using System.Data.SqlClient;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Configuration;
-using LANNERIX.Dratara.Framework.Helper.Helpers;
 using LANNERIX.Dratara.Modules.SimpleCRM.CRContact.DAL;
 
 namespace LANNERIX.Dratara.Modules.SimpleCRM.CRContact.BusinessEntities

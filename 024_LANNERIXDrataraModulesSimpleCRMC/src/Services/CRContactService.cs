@@ -46,7 +46,7 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CRContact.Services
                                             || cr.MiddleNameEn.ToLower().Contains(templateContact.FirstNameEn.ToLower()) 
                                             || cr.MiddleNameAr.ToLower().Contains(templateContact.FirstNameEn.ToLower())
                                             || cr.LastNameEn.ToLower().Contains(templateContact.FirstNameEn.ToLower())
-                                            || cr.FirstNameAr.ToLower().Contains(templateContact.FirstNameEn.ToLower())) &&
+                                            || cr.LastNameAr.ToLower().Contains(templateContact.FirstNameEn.ToLower())) &&
                                         (templateContact.StatusID <= 0 || templateContact.StatusID == cr.StatusID) &&
                                         (templateContact.OrganisationID == null || templateContact.OrganisationID == cr.OrganisationID) &&
                                         (templateContact.RelationTypeID == null || templateContact.RelationTypeID == cr.RelationTypeID))
