@@ -306,10 +306,9 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CRCorrespondence.BusinessEntities
 
             try
             {
-                // Saving goes ahead on Hand or Green. On Yellow it goes ahead only if the user
-                // confirms in the dialog.
-                if (MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Hand ||
-                    MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Green ||
+                // Saving goes ahead when validation found nothing worse than Hand (an empty stack
+                // is None). On Yellow it goes ahead only if the user confirms in the dialog.
+                if (MessageStack.StatusMessage.MessageStatus <= P2ValidationStatus.Hand ||
                     (MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Yellow
                      && P2Validator.YellowErrorDialog.AskSave(MessageStack)))
                 {
@@ -380,7 +379,7 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CRCorrespondence.BusinessEntities
                                 }
                             }
 
-                            if (MessageStack.StatusMessage.MessageStatus != P2ValidationStatus.None)
+                            if (MessageStack.StatusMessage.MessageStatus != P2ValidationStatus.Red)
                             {
                                 asCorr.SaveChanges();
                                 // Without Complete, disposing the scope rolls back every change
