@@ -37,10 +37,9 @@ namespace LANNERIX.Dratara.Modules.Framework.EventTracker
             AddEventTrackerEvent addEventTrackerEvent = _eventAggregator.GetEvent<AddEventTrackerEvent>();
 
             // Selection and open events are given empty handlers, so raising them never fails for
-            // lack of a subscriber.
-            View.EventTrackerSelected += delegate(object sender, DataEventArgs<LANNERIX.Dratara.Modules.Framework.EventTracker.BusinessEntities.EventTracker> e)
-            {
-            };
+            // lack of a subscriber. Through the selection handler the view keeps this presenter
+            // alive; the event aggregator holds it only weakly.
+            View.EventTrackerSelected += OnEventTrackerSelected;
 
             View.EventTrackerOpened += delegate(object sender, DataEventArgs<LANNERIX.Dratara.Modules.Framework.EventTracker.BusinessEntities.EventTracker> e)
             {

@@ -54,14 +54,21 @@ namespace LANNERIX.Dratara.Modules.Framework.EventTracker.Services
             List<BusinessEntities.EventTracker> eventTrackerCollection = new List<BusinessEntities.EventTracker>();
             string connectionString = ConfigurationSetUp.GetEntConnectionString("Business", Settings.Default.EntityResources);
 
+            // The end date counts as a whole day.
+            DateTime? logDateEnd = templateUserLogs.LogDateEnd.HasValue ? templateUserLogs.LogDateEnd.Value.Date.AddDays(1) : (DateTime?)null;
+
             using (EventTrackerDataContext eventTracker = new EventTrackerDataContext(connectionString))
             {
-                // Null Priority and null or empty Message each disable their own filter, so an
-                // empty template returns every entry. The template itself must not be null. Both
-                // sides are lowered so the text match ignores case.
+                // Each null or empty criterion disables its own filter, so an empty template
+                // returns every entry. The template itself must not be null. Both sides are
+                // lowered so the text match ignores case.
                 var templateLogsToFind = from lx in eventTracker.XLogMSLog
                                          where (templateUserLogs.Priority == null || templateUserLogs.Priority == lx.Priority) &&
-                                         (string.IsNullOrEmpty(templateUserLogs.Message) || lx.Message.ToLower().Contains(templateUserLogs.Message.ToLower()))
+                                         (string.IsNullOrEmpty(templateUserLogs.Message) || lx.Message.ToLower().Contains(templateUserLogs.Message.ToLower())) &&
+                                         (string.IsNullOrEmpty(templateUserLogs.MachineName) || lx.MachineName == templateUserLogs.MachineName) &&
+                                         (string.IsNullOrEmpty(templateUserLogs.Severity) || lx.Severity == templateUserLogs.Severity) &&
+                                         (templateUserLogs.LogDateStart == null || lx.Timestamp >= templateUserLogs.LogDateStart) &&
+                                         (logDateEnd == null || lx.Timestamp < logDateEnd)
                                          orderby lx.LogID descending
                                          select lx;
 
