@@ -7,6 +7,7 @@ using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Workflows;
 using Microsoft.Win32;
 using System.Diagnostics;
+using LANNERIX.Dratara.Modules.Framework.ApplicationConfigurator.Properties;
 
 namespace LANNERIX.Dratara.Modules.Framework.ApplicationConfigurator
 {
@@ -14,9 +15,24 @@ namespace LANNERIX.Dratara.Modules.Framework.ApplicationConfigurator
     /// Find-bar presenter for this screen. Its Add command lets the user pick a module library and
     /// registers it through ModuleRepository.
     /// </summary>
-    class ApplicationConfiguratorFindPresenter : IApplicationConfiguratorFindPresenter, INotifyPropertyChanged
+    public class ApplicationConfiguratorFindPresenter : IApplicationConfiguratorFindPresenter, INotifyPropertyChanged
     {
-        
+        public ApplicationConfiguratorFindPresenter(IApplicationConfiguratorFindView view)
+        {
+            View = view;
+
+            ModuleAddCommand = new DelegateCommand<object>(OnModuleAddExecute, OnModuleAddCanExecute);
+            ModuleFindCommand = new DelegateCommand<object>(OnModuleFindExecute, OnModuleFindCanExecute);
+            ModuleClrCommand = new DelegateCommand<object>(OnModuleClrExecute, OnModuleClrCanExecute);
+
+            // Rights and statuses are read once, for this module and view, in the status StatusID
+            // gives.
+            WorkflowStatusses = WorkflowStatus.GetStatusListForModule(Settings.Default.ModuleName);
+            ControlRights = global::LANNERIX.Dratara.Framework.Security.User.Current.GetControls(Settings.Default.ModuleName, "ApplicationConfiguratorFindView", new WorkflowStatus { StatusID = StatusID });
+            // The view gets the presenter last, after the commands and rights are set.
+            View.Presenter = this;
+        }
+
         public int StatusID
         {
             get
@@ -60,11 +76,11 @@ namespace LANNERIX.Dratara.Modules.Framework.ApplicationConfigurator
             {
                 FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(openFileDialog.FileName);
                 // The module name is the second-to-last dot-separated part of the file's original
-                // name. For example, "Sample.Module.dll" splits into three parts and yields
-                // "Module". A name with no dot gives one part, so the index is -1 and the lookup
-                // throws.
-                var fileExtensions = versionInfo.OriginalFilename.Split(new char[] { '.' });
-                string moduleName = fileExtensions[fileExtensions.Length - 2];
+                // name (or of the chosen file's name when the file has no version resource). For
+                // example, "Sample.Module.dll" splits into three parts and yields "Module". A name
+                // with no dot is taken whole.
+                var fileExtensions = (versionInfo.OriginalFilename ?? System.IO.Path.GetFileName(openFileDialog.FileName)).Split(new char[] { '.' });
+                string moduleName = fileExtensions[Math.Max(fileExtensions.Length - 2, 0)];
 
 
                 // Passes the derived name, the file's version string and the full chosen path.

@@ -1,12 +1,17 @@
 namespace LANNERIX.Dratara.Modules.Framework.ApplicationConfigurator
 {
     /// <summary>
-    /// Holds no state. ModulesPresenter receives it through IApplicationConfiguratorPresenter.
+    /// Presenter of the module list; it holds no module data. ModulesPresenter receives it through
+    /// IApplicationConfiguratorPresenter.
     /// </summary>
     public class ApplicationConfiguratorPresenter : IApplicationConfiguratorPresenter
     {
-        public ApplicationConfiguratorPresenter()
+        public ApplicationConfiguratorPresenter(IApplicationConfiguratorListView view)
         {
+            View = view;
+            View.Model = this;
         }
+
+        public IApplicationConfiguratorListView View { get; set; }
     }
 }

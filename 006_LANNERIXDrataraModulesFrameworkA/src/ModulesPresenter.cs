@@ -19,6 +19,8 @@ namespace LANNERIX.Dratara.Modules.Framework.ApplicationConfigurator
             this.regionManager = regionManager;
             View = view;
             this.listPresenter = listPresenter;
+            // The list view is shown as this view's header.
+            View.SetHeader(listPresenter.View);
         }
 
         private IApplicationConfiguratorView _View;
