@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Reporting.WinForms;
 using LANNERIX.Dratara.Framework.Helper;
+using LANNERIX.Dratara.Modules.Framework.LocalDrataraReport.DAL;
 #endregion
 namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport.BusinessEntities
 {
@@ -71,18 +72,33 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport.BusinessEntities
         /// To store Controls List
         /// </summary>
         private List<string> reportControls;
-        /// <summary>
-        /// To store Report Data set
-        /// </summary>
-        private P2DrataraDataSet reportDataSet;
 
 
         public LCReport()
         {
-            // ReportParameterList and ReportDataSet start non-null so callers can add to them at
-            // once. ReportControls is not created here and stays null until it is assigned.
+            // ReportParameterList starts non-null so callers can add to it at once. ReportControls
+            // is not created here and stays null until it is assigned.
             ReportParameterList = new List<ReportParameter>();
-            ReportDataSet = new P2DrataraDataSet();
+        }
+
+        /// <summary>
+        /// A report as the report table holds it; a report without category gets CategoryID -1.
+        /// </summary>
+        public LCReport(CYLocalDrataraReport report) : this()
+        {
+            ReportID = report.ReportID;
+            ReportName = report.ReportName;
+            CategoryID = report.ReportCategoryID ?? -1;
+            ReportNameEn = report.ReportNameEn;
+            ReportNameDe = report.ReportNameDe;
+            ReportNameAr = report.ReportNameAr;
+            DescriptionEn = report.ReportDescriptionEn;
+            DescriptionDe = report.ReportDescriptionDe;
+            DescriptionAr = report.ReportDescriptionAr;
+            ReportLocation = report.ReportLocation;
+            ReportDataSourceName = report.ReportDataSource;
+            ReportBindingSourceDataMemberName = report.ReportBindingSourceDataMember;
+            DrataraReportParameter = report.DrataraReportParameter;
         }
         /// <summary>
         /// Report ID
@@ -215,15 +231,6 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport.BusinessEntities
         {
             get { return reportControls; }
             set { reportControls = value; }
-        }
-        /// <summary>
-        /// Report Data set
-        /// </summary>
-        public P2DrataraDataSet ReportDataSet
-        {
-            // The setter likewise replaces the data set created in the constructor.
-            get { return reportDataSet; }
-            set { reportDataSet = value; }
         }
 
         /// <summary>

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
+using LANNERIX.Dratara.Framework.Security;
 using LANNERIX.Dratara.Modules.Framework.LocalDrataraReport.BusinessEntities;
 
 
@@ -59,6 +63,49 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport.DAL
             }
         }
 
-        
+        /// <summary>
+        /// Returns the active reports the user's group has a right on, ordered by sorting
+        /// position.
+        /// </summary>
+        public static List<LCReport> GetCYLocalDrataraReports(string UserID)
+        {
+            int? userGroupID = new Dratara.Framework.Security.User(UserID).GetUserGroupID();
+            List<LCReport> reportList = new List<LCReport>();
+
+            using (LocalDrataraReportDataModel report = new LocalDrataraReportDataModel(connectionString))
+            {
+                var query = from rpt in report.CYLocalDrataraReports
+                            where rpt.Acive == true
+                               && report.CYLocalDrataraReportUserRights.Any(r => r.ReportID == rpt.ReportID && r.UserGroupID == userGroupID && r.AccessRight > 0)
+                            orderby rpt.SortingPosition
+                            select rpt;
+
+                foreach (CYLocalDrataraReport rpt in query)
+                {
+                    reportList.Add(new LCReport(rpt));
+                }
+            }
+            return reportList;
+        }
+
+        /// <summary>
+        /// The report's data: the stored procedure named by the report's binding source data
+        /// member, run on the "Business" database with the report's parameters.
+        /// </summary>
+        public static DataTable GetReportData(LCReport report, IDictionary<string, object> parameters)
+        {
+            DataTable table = new DataTable(report.ReportBindingSourceDataMemberName);
+            using (SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["Business"].ConnectionString))
+            using (SqlCommand cmd = new SqlCommand(report.ReportBindingSourceDataMemberName, conn))
+            {
+                cmd.CommandType = CommandType.StoredProcedure;
+                foreach (KeyValuePair<string, object> parameter in parameters)
+                {
+                    cmd.Parameters.AddWithValue("@" + parameter.Key, parameter.Value ?? DBNull.Value);
+                }
+                new SqlDataAdapter(cmd).Fill(table);
+            }
+            return table;
+        }
     }
 }
