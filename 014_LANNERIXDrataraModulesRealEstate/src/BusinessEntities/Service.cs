@@ -96,8 +96,8 @@ using LANNERIX.Dratara.Framework.Helper;
 							relationType.ServiceID = relationTypeDB.ServiceID;
                             relationType.ServiceNameEn = relationTypeDB.ServiceNameEn;
                             relationType.ServiceNameDe = relationTypeDB.ServiceNameDe;
-                            // ServicePrice is not copied and stays 0 in cached items.
                             relationType.ServiceNameAr = relationTypeDB.ServiceNameAr;
+                            relationType.ServicePrice = relationTypeDB.ServicePrice ?? 0;
 
 							_reServices.Add(relationType);
 							// Add throws on a duplicate ServiceID; the catch logs it, the cache
