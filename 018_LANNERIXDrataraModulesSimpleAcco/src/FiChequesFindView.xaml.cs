@@ -42,11 +42,11 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiCheque
         {
             // Enter and Escape run the same commands as the Find and Clear menu items, passing the
             // presenter as their CommandParameter binding does.
-            if (e.Key == System.Windows.Input.Key.Return)
+            if (e.Key == System.Windows.Input.Key.Return && FiChequeFindBtn.Command != null)
             {
                 FiChequeFindBtn.Command.Execute(Presenter);
             }
-            else if (e.Key == System.Windows.Input.Key.Escape)
+            else if (e.Key == System.Windows.Input.Key.Escape && FiChequeClrBtn.Command != null)
             {
                 FiChequeClrBtn.Command.Execute(Presenter);
             }
