@@ -23,6 +23,16 @@ namespace LANNERIX.Dratara.Framework.Layout
         public static readonly Type[] ModuleTypes =
         {
             typeof(Modules.Framework.HistoryTracker.HistoryTrackerModule),
+            typeof(Modules.SimpleAccounting.FiAccountingReport.FiAccountingReportModule),
+            typeof(Modules.SimpleAccounting.FiCheque.FiChequeModule),
+            typeof(Modules.RealEstate.REPlot.REPlotModule),
+            typeof(Modules.SimpleAccounting.Empty.EmptyModule),
+            typeof(Modules.Framework.LocalDrataraReport.LocalDrataraReportModule),
+            typeof(Modules.Framework.ApplicationConfigurator.ApplicationConfiguratorModule),
+            typeof(Modules.Framework.EventTracker.EventTrackerModule),
+            typeof(Modules.SimpleCRM.CRCorrespondence.CRCorrespondenceModule),
+            typeof(Modules.SimpleCRM.CRContact.CRContactModule),
+            typeof(Modules.SimpleCRM.CROrganisation.CROrganisationModule),
         };
 
         public static IUnityContainer Run()
