@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 
-using LANNERIX.Dratara.BLL;
 using LANNERIX.Dratara.Framework.Helper;
 
 namespace LANNERIX.Dratara.Modules.Altatec.CCPatient

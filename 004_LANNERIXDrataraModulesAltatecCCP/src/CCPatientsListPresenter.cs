@@ -15,6 +15,8 @@ namespace LANNERIX.Dratara.Modules.Altatec.CCPatient
         private IEventAggregator _eventAggregator;
         private IUnityContainer container;
         private IRegionManager regionManager;
+        private static SubscriptionToken findSubscriptionToken;
+        private static SubscriptionToken addSubscriptionToken;
 
         /// <summary>
         /// Any exception during wiring is only logged, so a failure can leave the presenter
@@ -29,15 +31,18 @@ namespace LANNERIX.Dratara.Modules.Altatec.CCPatient
                 this.container = container;
                 this.regionManager = regionManager;
 
-                // Subscribing here ties search and add requests to this presenter for the lifetime
-                // of the aggregator subscription.
+                // Subscribing here ties search and add requests to this presenter. Show and Hide
+                // build new presenters, so the tokens are static and the newest one replaces the
+                // earlier subscription (one Add opens one dialog).
                 FindCCPatientEvent eFindPatient;
                 eFindPatient = _eventAggregator.GetEvent<FindCCPatientEvent>();
-                eFindPatient.Subscribe(FindCCPatient);
+                if (findSubscriptionToken != null) eFindPatient.Unsubscribe(findSubscriptionToken);
+                findSubscriptionToken = eFindPatient.Subscribe(FindCCPatient);
 
                 AddCCPatientEvent eAddPatient;
                 eAddPatient = _eventAggregator.GetEvent<AddCCPatientEvent>();
-                eAddPatient.Subscribe(OpenCCPatient);
+                if (addSubscriptionToken != null) eAddPatient.Unsubscribe(addSubscriptionToken);
+                addSubscriptionToken = eAddPatient.Subscribe(OpenCCPatient);
 
 
                 // An empty handler keeps the selection event non-null; selection itself does

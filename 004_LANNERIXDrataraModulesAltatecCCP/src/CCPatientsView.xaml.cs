@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 
-using LANNERIX.Dratara.BLL;
 
 namespace LANNERIX.Dratara.Modules.Altatec.CCPatient
 {
