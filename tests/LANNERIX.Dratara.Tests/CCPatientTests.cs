@@ -14,6 +14,8 @@ using Patient = LANNERIX.Dratara.Modules.Altatec.CCPatient.BusinessEntities.CCPa
 
 namespace LANNERIX.Dratara.Tests
 {
+    // ModuleRepository.Modules is one static dictionary: module tests must not run in parallel.
+    [Collection("ModuleRepository")]
     public class CCPatientTests
     {
         private class FakeView : ICCPatientsView

@@ -12,6 +12,8 @@ using Visit = LANNERIX.Dratara.Modules.Altatec.CCPatientVisit.BusinessEntities.C
 
 namespace LANNERIX.Dratara.Tests
 {
+    // ModuleRepository.Modules is one static dictionary: module tests must not run in parallel.
+    [Collection("ModuleRepository")]
     public class CCPatientVisitTests
     {
         private class FakeView : ICCPatientVisitsView

@@ -76,6 +76,7 @@ namespace LANNERIX.Dratara.Modules.Altatec.BedList.BusinessEntities
         {
             if (sourceEntity != null)
             {
+                BedID      = sourceEntity.BedID;
                 BedNr      = sourceEntity.BedNr;
                 Room        = sourceEntity.Room;
                 Status        = sourceEntity.Status;
@@ -165,9 +166,8 @@ namespace LANNERIX.Dratara.Modules.Altatec.BedList.BusinessEntities
 
             try
             {
-                // block save if MessageStatus is (yeller and user has refused save)
-                if (MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Red ||
-                    MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.System ||
+                // red blocks the save; yellow saves only when the user agrees
+                if (MessageStack.StatusMessage.MessageStatus < P2ValidationStatus.Yellow ||
                     (MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Yellow && P2Validator.YellowErrorDialog.AskSave(MessageStack)))
                 {
                     // From here on the status tests only see messages added during this save, not
@@ -239,7 +239,7 @@ namespace LANNERIX.Dratara.Modules.Altatec.BedList.BusinessEntities
                                 }
                             }
 
-                            if (!(MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Green))
+                            if (MessageStack.StatusMessage.MessageStatus != P2ValidationStatus.Red)
                             {
                                 dataContext.SaveChanges();
                                 ts.Complete();

@@ -1,0 +1,19 @@
+using System.Windows;
+
+namespace LANNERIX.Dratara.Modules.Altatec.BedList
+{
+    /// <summary>
+    /// Details view contract, covering the dialog, save prompt, focus update and warnings.
+    /// </summary>
+    public interface IBedListsDetailsView
+    {
+        BedListsDetailsPresentationModel Model { get; set; }
+        bool? ShowDialog();
+        FlowDirection FlowDirection { get; set; }
+        void UpdateFocusedControl();
+        bool AskSave();
+        void Close();
+        bool YellowStatusWarning(string MessageText, string CaptionText);
+
+    }
+}
