@@ -23,6 +23,9 @@ namespace LANNERIX.Dratara.Framework.Layout
         public static readonly Type[] ModuleTypes =
         {
             typeof(Modules.Framework.HistoryTracker.HistoryTrackerModule),
+            typeof(Modules.Altatec.BedList.BedListModule),
+            typeof(Modules.Altatec.CCPatientVisit.CCPatientVisitModule),
+            typeof(Modules.Altatec.CCPatient.CCPatientModule),
             typeof(Modules.SimpleAccounting.FiAccountingReport.FiAccountingReportModule),
             typeof(Modules.SimpleAccounting.FiCheque.FiChequeModule),
             typeof(Modules.RealEstate.REPlot.REPlotModule),

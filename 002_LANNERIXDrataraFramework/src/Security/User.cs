@@ -49,6 +49,15 @@ namespace LANNERIX.Dratara.Framework.Security
         }
 
         /// <summary>
+        /// The group of the user; null where the user is unknown or inactive.
+        /// </summary>
+        public int? GetUserGroupID()
+        {
+            using (var db = new SecurityDataClassesDataContext(SecurityConnection()))
+                return GroupID(db);
+        }
+
+        /// <summary>
         /// The access right of the user's group on a module; 0 where it has none.
         /// </summary>
         public int GetAccessRight(string moduleName)

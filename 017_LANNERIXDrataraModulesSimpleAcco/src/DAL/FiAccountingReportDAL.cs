@@ -26,7 +26,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccountingReport.DAL
         /// </summary>
         public static IEnumerable<Report> GetFiReports(string userID)
         {
-            int? userGroupID = UserGroupID(userID);
+            int? userGroupID = new LANNERIX.Dratara.Framework.Security.User(userID).GetUserGroupID();
             using (var db = new FiAccountingReportDataModel(ConnectionString))
             {
                 var query = from rpt in db.FiReports
@@ -84,17 +84,6 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccountingReport.DAL
                     roots.Add(category);
             }
             return roots;
-        }
-
-        /// <summary>
-        /// The group of an active user; rights on reports are granted by group.
-        /// </summary>
-        static int? UserGroupID(string userID)
-        {
-            using (var db = new SecurityDataClassesDataContext(ConfigurationSetUp.GetEntConnectionString("Security", Settings.Default.EntityResourcesSecurity)))
-            {
-                return db.XSecUser.Where(u => u.UserID == userID && u.Active).Select(u => u.UserGroupID).FirstOrDefault();
-            }
         }
     }
 }

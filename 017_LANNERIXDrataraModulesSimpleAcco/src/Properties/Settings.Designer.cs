@@ -43,16 +43,5 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccountingReport.Propertie
                 this["EntityResources"] = value;
             }
         }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("res://*/DAL.SecurityModel.csdl|res://*/DAL.SecurityModel.ssdl|res://*/DAL.SecurityModel.msl")]
-        public string EntityResourcesSecurity
-        {
-            get
-            {
-                return ((string)(this["EntityResourcesSecurity"]));
-            }
-        }
     }
 }

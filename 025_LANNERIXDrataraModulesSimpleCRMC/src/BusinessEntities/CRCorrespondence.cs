@@ -306,9 +306,10 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CRCorrespondence.BusinessEntities
 
             try
             {
-                // Saving goes ahead when validation found nothing worse than Hand (an empty stack
-                // is None). On Yellow it goes ahead only if the user confirms in the dialog.
-                if (MessageStack.StatusMessage.MessageStatus <= P2ValidationStatus.Hand ||
+                // Saving goes ahead on Hand or Green. On Yellow it goes ahead only if the user
+                // confirms in the dialog.
+                if (MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Hand ||
+                    MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Green ||
                     (MessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Yellow
                      && P2Validator.YellowErrorDialog.AskSave(MessageStack)))
                 {
