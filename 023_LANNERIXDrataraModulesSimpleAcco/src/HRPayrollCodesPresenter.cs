@@ -1,5 +1,4 @@
 using System.Reflection;
-using LANNERIX.Dratara.Framework.Helper.Patterns;
 using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode.BusinessEntities;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;

@@ -10,6 +10,6 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode
         /// The find criteria are entered into this payroll code and handed to the list presenter
         /// for searching.
         /// </summary>
-        HRPayrollCode Model { get; set; }
+        BusinessEntities.HRPayrollCode Model { get; set; }
     }
 }

@@ -10,6 +10,6 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode
         /// Filters the list by the fields set on the given payroll code, which serves as a search
         /// template.
         /// </summary>
-        void FindHRPayrollCode(HRPayrollCode hrPayrollCode);
+        void FindHRPayrollCode(BusinessEntities.HRPayrollCode hrPayrollCode);
     }
 }

@@ -11,9 +11,9 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode
         /// Opened is for opening an entry, usually for editing, while Selected only reports a
         /// change of the current row.
         /// </summary>
-        event EventHandler<DataEventArgs<HRPayrollCode>> HRPayrollCodeOpened;
+        event EventHandler<DataEventArgs<BusinessEntities.HRPayrollCode>> HRPayrollCodeOpened;
 
-        event EventHandler<DataEventArgs<HRPayrollCode>> HRPayrollCodeSelected;
-        List<HRPayrollCode> Model { get; set; }
+        event EventHandler<DataEventArgs<BusinessEntities.HRPayrollCode>> HRPayrollCodeSelected;
+        List<BusinessEntities.HRPayrollCode> Model { get; set; }
     }
 }

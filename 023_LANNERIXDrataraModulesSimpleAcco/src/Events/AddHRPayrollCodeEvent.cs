@@ -7,7 +7,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode.Events
     /// Prism event whose payload is the payroll code being added, so other parts of the shell can
     /// subscribe without referencing this module.
     /// </summary>
-    public class AddHRPayrollCodeEvent : CompositePresentationEvent<HRPayrollCode>
+    public class AddHRPayrollCodeEvent : CompositePresentationEvent<BusinessEntities.HRPayrollCode>
     {
     }
 }

@@ -5,11 +5,11 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode.Services
 {
     public interface IHRPayrollCodeService
     {
-        List<HRPayrollCode> RetrieveHRPayrollCodes();
+        List<BusinessEntities.HRPayrollCode> RetrieveHRPayrollCodes();
         /// <summary>
         /// Returns only the codes that match the fields set on the template; the overload without a
         /// template returns all codes.
         /// </summary>
-        List<HRPayrollCode> RetrieveHRPayrollCodes(HRPayrollCode templatePayrollCode);
+        List<BusinessEntities.HRPayrollCode> RetrieveHRPayrollCodes(BusinessEntities.HRPayrollCode templatePayrollCode);
     }
 }
