@@ -13,17 +13,10 @@ using Microsoft.Practices.Prism.Logging;
 using Microsoft.Practices.Prism.Regions;
 using Unity;
 using System.Windows.Input;
-using LANNERIX.Dratara.Framework.Misc.GenericMessageBox;
-using LANNERIX.Dratara.Framework.Misc;
 using LANNERIX.Dratara.Framework.Helper;
 
-using LANNERIX.Dratara.Modules.SimpleAccounting.CommonServices.Views;
-using LANNERIX.Dratara.Modules.SimpleAccounting.CommonServices;
 
-using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll.Commands;
 using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll.Services;
-using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll.ViewModels;
-using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll.BusinessRuleObjects;
 
 using HRPayrollCode = LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode;
 
