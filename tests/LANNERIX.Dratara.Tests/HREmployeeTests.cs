@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Globalization;
+using System.Threading;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Modules.SimpleAccounting.HREmployee;
 using LANNERIX.Dratara.Modules.SimpleAccounting.HREmployee.Events;
@@ -14,6 +15,8 @@ using Employee = LANNERIX.Dratara.Modules.SimpleAccounting.HREmployee.BusinessEn
 
 namespace LANNERIX.Dratara.Tests
 {
+    // ModuleRepository.Modules is a static dictionary: the module tests share one collection so they run one at a time.
+    [Collection("ModuleRepository")]
     public class HREmployeeTests
     {
         private class FakeView : IHREmployeesView
@@ -140,16 +143,17 @@ namespace LANNERIX.Dratara.Tests
         public void NameCurUsesTheArabicNamesOnlyUnderArabic()
         {
             var employee = new Employee { FirstNameEn = "Sami", LastNameEn = "Haddad", FirstNameAr = "سامي", LastNameAr = "حداد" };
+            CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
             try
             {
-                P2Translator.Culture = new CultureInfo("ar-SA");
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("ar-SA");
                 Assert.Equal("حداد, سامي", employee.EmployeeNameCur);
-                P2Translator.Culture = new CultureInfo("de-DE");
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
                 Assert.Equal("Haddad, Sami", employee.EmployeeNameCur);
             }
             finally
             {
-                P2Translator.Culture = null;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Threading;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode;
 using LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode.Events;
@@ -13,6 +14,8 @@ using PayrollCode = LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode.Busi
 
 namespace LANNERIX.Dratara.Tests
 {
+    // ModuleRepository.Modules is a static dictionary: the module tests share one collection so they run one at a time.
+    [Collection("ModuleRepository")]
     public class HRPayrollCodeTests
     {
         private class FakeView : IHRPayrollCodesView
@@ -137,16 +140,17 @@ namespace LANNERIX.Dratara.Tests
         public void NameCurFollowsTheCultureLanguage()
         {
             var code = new PayrollCode { PayrollCodeNameEn = "Bonus", PayrollCodeNameDe = "Zulage" };
+            CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
             try
             {
-                P2Translator.Culture = new CultureInfo("de-DE");
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
                 Assert.Equal("Zulage", code.PayrollCodeNameCur);
-                P2Translator.Culture = new CultureInfo("fr-FR");
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("fr-FR");
                 Assert.Equal("Bonus", code.PayrollCodeNameCur);
             }
             finally
             {
-                P2Translator.Culture = null;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
             }
         }
     }

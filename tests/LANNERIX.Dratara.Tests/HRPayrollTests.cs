@@ -14,6 +14,8 @@ using PayrollCode = LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode.Busi
 
 namespace LANNERIX.Dratara.Tests
 {
+    // ModuleRepository.Modules is a static dictionary: the module tests share one collection so they run one at a time.
+    [Collection("ModuleRepository")]
     public class HRPayrollTests
     {
         private class FakeView : IHRPayrollsView
