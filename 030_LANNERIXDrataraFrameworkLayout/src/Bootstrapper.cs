@@ -23,6 +23,9 @@ namespace LANNERIX.Dratara.Framework.Layout
         public static readonly Type[] ModuleTypes =
         {
             typeof(Modules.Framework.HistoryTracker.HistoryTrackerModule),
+            typeof(Modules.SimpleAccounting.HREmployee.HREmployeeModule),
+            typeof(Modules.SimpleAccounting.HRPayroll.HRPayrollModule),
+            typeof(Modules.SimpleAccounting.HRPayrollCode.HRPayrollCodeModule),
             typeof(Modules.Altatec.BedList.BedListModule),
             typeof(Modules.Altatec.CCPatientVisit.CCPatientVisitModule),
             typeof(Modules.Altatec.CCPatient.CCPatientModule),
