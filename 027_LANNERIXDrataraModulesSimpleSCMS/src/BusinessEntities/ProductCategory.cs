@@ -99,7 +99,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
                     _productCategorys.Clear();
 
 
-                    string _connString = ConfigurationSetUp.GetEntConnectionString("Business", SCProduct.Properties.Settings.Default.EntityResources);
+                    string _connString = ConfigurationSetUp.GetEntConnectionString("Business", Properties.Settings.Default.EntityResources);
 
                     using (SCProductDataContext dataContext = new SCProductDataContext(_connString))
                     {

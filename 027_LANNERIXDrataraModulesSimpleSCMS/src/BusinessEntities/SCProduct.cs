@@ -7,6 +7,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
     using LANNERIX.Dratara.Framework.Helper;
     using LANNERIX.Dratara.Framework.Helper.Configuration;
     using LANNERIX.Dratara.Framework.Helper.Workflows;
+    using LANNERIX.Dratara.Framework.Security;
     using LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.DAL;
     using LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.Properties;
     using System.Transactions;
@@ -392,6 +393,9 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
                 this.PurchaseUnitEAN = product.PurchaseUnitEAN;
                 this.SellingUnitEAN = product.SellingUnitEAN;
                 this.PurchasePrice = product.PurchasePrice;
+                this.DescriptionDocumentLink = product.DescriptionDocumentLink;
+                this.CurrencyID = product.PurchaseCurrencyID;
+                this.ProductUnitID = product.PurchaseUnitID;
                 this.Note = product.Note; 
                 this.ProductTypeID = product.ProductTypeID;
                 this.ProductCategoryID = product.ProductCategoryID;
@@ -511,13 +515,17 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
                                     Description = this.Description,
                                     PurchaseUnitEAN = this.PurchaseUnitEAN,
                                     SellingUnitEAN = this.SellingUnitEAN,
+                                    PurchasePrice = this.PurchasePrice,
+                                    PurchaseCurrencyID = this.CurrencyID,
+                                    PurchaseUnitID = this.ProductUnitID,
+                                    DescriptionDocumentLink = this.DescriptionDocumentLink,
                                     Note = this.Note,
                                     ProductTypeID = this.ProductTypeID,
                                     ProductCategoryID = this.ProductCategoryID,
                                     VATCategoryID = this.VATCategoryID,
                                     StatusID = this.StatusID,
-                                    CreatedBy = this.CreatedBy,
-                                    EditedBy = this.EditedBy,
+                                    CreatedBy = User.Current.UserID,
+                                    EditedBy = User.Current.UserID,
                                     CreatedOn = DateTime.Now,
                                     EditedOn = DateTime.Now
                                 };
@@ -541,10 +549,16 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
                                     prod.Description = this.Description;
                                     prod.PurchaseUnitEAN = this.PurchaseUnitEAN;
                                     prod.SellingUnitEAN = this.SellingUnitEAN;
+                                    prod.PurchasePrice = this.PurchasePrice;
+                                    prod.PurchaseCurrencyID = this.CurrencyID;
+                                    prod.PurchaseUnitID = this.ProductUnitID;
+                                    prod.DescriptionDocumentLink = this.DescriptionDocumentLink;
                                     prod.Note = this.Note;
+                                    prod.ProductTypeID = this.ProductTypeID;
+                                    prod.ProductCategoryID = this.ProductCategoryID;
                                     prod.VATCategoryID = this.VATCategoryID;
                                     prod.StatusID = this.StatusID;
-                                    prod.EditedBy = this.EditedBy;
+                                    prod.EditedBy = User.Current.UserID;
                                     prod.EditedOn = DateTime.Now;
                                 }
                                 else

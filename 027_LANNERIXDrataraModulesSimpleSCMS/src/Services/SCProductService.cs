@@ -42,14 +42,19 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.Services
 
             using (SCProductDataContext context = new SCProductDataContext(connection))
             {
-                // An empty or null English name matches any name, and a status of zero or below
-                // matches any status; a template with both unset returns all products, the same as
-                // the parameterless overload.
+                // An empty or null English name matches any name, a name matches where it holds the
+                // text, a status of zero or below matches any status and no category or type
+                // matches any; a template with all unset returns all products, the same as the
+                // parameterless overload.
+                int? categoryID = templateProduct.ProductCategoryID;
+                int? typeID = templateProduct.ProductTypeID;
                 var query =
                     from s in context.SCProduct
                     where 
-                        ((String.IsNullOrEmpty(templateProduct.ProductNameEn) || s.ProductNameEn == templateProduct.ProductNameEn) &&                        
-                        (templateProduct.StatusID <= 0 || s.StatusID == templateProduct.StatusID))
+                        ((String.IsNullOrEmpty(templateProduct.ProductNameEn) || s.ProductNameEn.Contains(templateProduct.ProductNameEn)) &&                        
+                        (templateProduct.StatusID <= 0 || s.StatusID == templateProduct.StatusID) &&
+                        (categoryID == null || s.ProductCategoryID == categoryID) &&
+                        (typeID == null || s.ProductTypeID == typeID))
                     select s;
 
                 // Enumeration must finish inside the using block, since the query executes lazily

@@ -7,12 +7,13 @@ using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Logging;
 using LANNERIX.Dratara.Framework.Helper;
 using static LANNERIX.Dratara.Framework.Security.User;
-using LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.BusinessEntities;
-using LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.DAL;
-using LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.Services;
 
-namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock
+namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct
 {
+   // Inside the namespace, so SCProduct names the business entity and not this namespace.
+   using LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities;
+   using LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.Services;
+
    /// <summary>
    /// Presentation model for the product details view. It exposes SCProduct fields with change
    /// notification, takes edit rights from ControlRights and reports field validation through
@@ -402,7 +403,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock
             // save.
             ControlRights = Model.GetControls(Properties.Settings.Default.ModuleName, "SCProductsDetailsView");
 
-            OnPropertyChanged("ProductID");
+            OnPropertyChanged("SCProductID");
             OnPropertyChanged("ProductCode");
             OnPropertyChanged("FiAccountNo");
             OnPropertyChanged("ProductNameEn");
@@ -450,9 +451,9 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock
          // only this attempt's messages.
          MessageStack.Clear();
          Model.InsertAndUpdate(myMessageStack, true);
-         // The save counts as failed on any error, or when the model is still flagged modified
-         // after the call.
-         if (myMessageStack.StatusMessage.MessageStatus == P2ValidationStatus.Error || Model.Modified)
+         // The save counts as failed on a red message (SCProduct reports its errors as red), or
+         // when the model is still flagged modified after the call.
+         if (myMessageStack.StatusMessage.MessageStatus >= P2ValidationStatus.Red || Model.Modified)
          {
             return false;
          }

@@ -1,14 +1,14 @@
 #pragma warning disable 1591
 using System;
 
-namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.DAL
+namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.DAL
 {
     #region Entities
     
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SCProductStockDataModel", Name="SCProduct")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SCProductDataModel", Name="SCProduct")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public partial class SCProduct : global::System.Data.Objects.DataClasses.EntityObject
@@ -23,7 +23,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.DAL
         /// <param name="active">Initial value of the Active property.</param>
         public static SCProduct CreateSCProduct(global::System.Int32 productID, global::System.Boolean inventoryItem, global::System.Boolean active)
         {
-            // Entity for a product row in the SCProductStockDataModel model. The EdmEntityType
+            // Entity for a product row in the SCProductDataModel model. The EdmEntityType
             // name and namespace above must keep matching the model, or the mapping fails; the C#
             // class name alone is not what binds it. IsReference=true lets data-contract
             // serialization keep shared references and cycles, instead of duplicating objects.
@@ -884,7 +884,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SCProductStockDataModel", Name="SCProductCategory")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SCProductDataModel", Name="SCProductCategory")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public partial class SCProductCategory : global::System.Data.Objects.DataClasses.EntityObject
@@ -1193,7 +1193,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SCProductStockDataModel", Name="SCProductType")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SCProductDataModel", Name="SCProductType")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public partial class SCProductType : global::System.Data.Objects.DataClasses.EntityObject
