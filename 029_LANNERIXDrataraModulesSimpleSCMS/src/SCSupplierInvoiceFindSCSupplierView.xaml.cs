@@ -36,8 +36,6 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
         {
             if (SCSupplierList.SelectedItem != null)
             {
-                // Marks the command active before running it.
-                Model.SCSupplierSelectCommand.IsActive = true;
                 Model.SCSupplierSelectCommand.Execute(null);                
             }
         }

@@ -149,11 +149,12 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
 
             SCSupplierInvoiceHeaderID.Text = Model.SCSupplierInvoiceHeaderID.ToString();
             DocumentNo.Text = Model.DocumentNo;
-            // Requires BookingDate to have a value; a null date throws here.
-            BookingDate.Text = Model.Model.BookingDate.Value.ToShortDateString();
+            // A new invoice has no booking date yet.
+            if (Model.Model.BookingDate.HasValue) BookingDate.Text = Model.Model.BookingDate.Value.ToShortDateString();
             BookingDate.SelectedDate = Model.Model.BookingDate;
             SupplierNameCur.GetBindingExpression(TextBox.TextProperty).UpdateSource();
-            SCSupplierInvoiceHeaderID.GetBindingExpression(TextBox.TextProperty).UpdateSource();
+            // Setting Text above replaced the one-way binding, so there may be none left.
+            SCSupplierInvoiceHeaderID.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
         }
 
         /// <summary>
@@ -219,7 +220,19 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
 
         private void SaveBtn_Click(object sender, RoutedEventArgs e)
         {
+            UpdateFocusedControl();
+            Model.Save();
+        }
 
+        private void CloseBtn_Click(object sender, RoutedEventArgs e)
+        {
+            // Window_Closing asks to save.
+            Close();
+        }
+
+        private void FindButton_Click(object sender, RoutedEventArgs e)
+        {
+            Model.FindSupplier();
         }
 
     }

@@ -47,7 +47,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
 
                 // Both lists are loaded once, here. Clear reuses them and does not reload.
                 FiscalYears = BusinessEntities.FiFiscalYear.GetList;
-                WorkflowStatusses = WorkflowStatus.GetStatusListForObject("SCSupplierInvoice");
+                WorkflowStatusses = WorkflowStatus.GetStatusListForObject("SCSupplierInvoiceHeader");
 
                 SCSupplierInvoiceAddCommand = new DelegateCommand<object>(OnSCSupplierInvoiceAddExecute, OnSCSupplierInvoiceAddCanExecute);
                 SCSupplierInvoiceFindCommand = new DelegateCommand<object>(OnSCSupplierInvoiceFindExecute, OnSCSupplierInvoiceFindCanExecute);

@@ -17,7 +17,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice.DAL
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="P2SimpleAccounting2Model", Name="CROrganisation")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SCSupplierInvoiceDataModel", Name="CROrganisation")]
     public partial class CROrganisation : global::System.Data.Objects.DataClasses.EntityObject
     {
         #region Factory-Methode

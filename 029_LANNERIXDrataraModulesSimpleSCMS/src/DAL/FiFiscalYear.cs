@@ -8,7 +8,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice.DAL
     /// No Metadata Documentation available.
     /// </summary>
     [Serializable()]
-    [EdmEntityTypeAttribute(NamespaceName="P2SimpleAccounting2Model", Name="FiFiscalYear")]
+    [EdmEntityTypeAttribute(NamespaceName="SCSupplierInvoiceDataModel", Name="FiFiscalYear")]
     [DataContractAttribute(IsReference=true)]
     public class FiFiscalYear : EntityObject
     {

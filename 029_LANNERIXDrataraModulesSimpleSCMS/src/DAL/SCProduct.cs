@@ -15,7 +15,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice.DAL
     /// match the model exactly. IsReference=true makes the data contract serializer keep object
     /// identity, writing a shared or cyclic reference once instead of duplicating it.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="P2SimpleAccounting2Model", Name="SCProduct")]
+    [EdmEntityTypeAttribute(NamespaceName="SCSupplierInvoiceDataModel", Name="SCProduct")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public class SCProduct : EntityObject
