@@ -42,12 +42,17 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct
             try
             {
                 ISCProductsDetailsView dialog = container.Resolve<ISCProductsDetailsView>();
-                // Reload the row, so the dialog starts from the stored values and timestamp.
-                e.Value.FillMyObject();
+                // The dialog edits a copy loaded by ProductID (blank for a new product), so the
+                // list row changes only through the reload below.
+                BusinessEntities.SCProduct product = new BusinessEntities.SCProduct(e.Value.ProductID);
                 ISCProductService service = container.Resolve<ISCProductService>();
-                SCProductsDetailsPresentationModel model = new SCProductsDetailsPresentationModel(dialog, e.Value, service);
+                SCProductsDetailsPresentationModel model = new SCProductsDetailsPresentationModel(dialog, product, service);
                 ShowDetails(dialog);
                 model.Dispose();
+
+                // Show what the dialog saved in the list row.
+                e.Value.FillMyObject();
+                e.Value.OnAllPropertiesChanged();
             }
             catch (Exception ex)
             {
