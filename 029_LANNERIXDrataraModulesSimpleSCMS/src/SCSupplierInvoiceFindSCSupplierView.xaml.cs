@@ -36,6 +36,8 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
         {
             if (SCSupplierList.SelectedItem != null)
             {
+                // Marks the command active before running it.
+                Model.SCSupplierSelectCommand.IsActive = true;
                 Model.SCSupplierSelectCommand.Execute(null);                
             }
         }

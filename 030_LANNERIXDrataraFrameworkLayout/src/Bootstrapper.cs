@@ -23,6 +23,8 @@ namespace LANNERIX.Dratara.Framework.Layout
         public static readonly Type[] ModuleTypes =
         {
             typeof(Modules.Framework.HistoryTracker.HistoryTrackerModule),
+            typeof(Modules.SimpleSCM.SCSupplierInvoice.SCSupplierInvoiceModule),
+            typeof(Modules.SimpleSCM.SCProduct.SCProductModule),
             typeof(Modules.SimpleAccounting.HREmployee.HREmployeeModule),
             typeof(Modules.SimpleAccounting.HRPayroll.HRPayrollModule),
             typeof(Modules.SimpleAccounting.HRPayrollCode.HRPayrollCodeModule),

@@ -19,6 +19,11 @@ namespace Microsoft.Practices.Prism.Commands
 
         public event EventHandler CanExecuteChanged;
 
+        /// <summary>
+        /// Whether the command belongs to the active view; kept for the caller, as Prism keeps it.
+        /// </summary>
+        public bool IsActive { get; set; }
+
         public bool CanExecute(T parameter)
         {
             return canExecuteMethod == null || canExecuteMethod(parameter);
