@@ -4,7 +4,6 @@ using Microsoft.Practices.Prism.Regions;
 using Unity;
 using LANNERIX.Dratara.Framework.Helper;
 using System.Windows.Controls;
-using LANNERIX.Dratara.Framework.Helper.Controls;
 using LANNERIX.Dratara.Modules.Framework.User.BusinessEntities;
 using LANNERIX.Dratara.Modules.Framework.User.Services;
 using LANNERIX.Dratara.Modules.Framework.User.Properties;
