@@ -667,7 +667,7 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
                 MessageStack.Clear();
 
                 MessageStack.AddRange(Model.InsertAndUpdate(true));
-                if (MessageStack.StatusMessage.MessageStatus != P2ValidationStatus.Success)
+                if (MessageStack.StatusMessage.MessageStatus < P2ValidationStatus.Red)
                     return true;
 
                 return false;
@@ -764,7 +764,7 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
                 // The stack is not cleared here, so the delete results are appended to any
                 // messages already shown.
                 MessageStack.AddRange(Model.DeletefromDB());
-                if (MessageStack.StatusMessage.MessageStatus != P2ValidationStatus.Success)
+                if (MessageStack.StatusMessage.MessageStatus < P2ValidationStatus.Red)
                     return true;
 
                 return false;

@@ -43,7 +43,8 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
                 Model = new UserGroupQuery();
                 Service = service;
                 WorkflowStatusses = WorkflowStatus.GetStatusListForObject(Model.EntityName);
-                UserGroupNames = BusinessEntities.UserGroup.GetUserGroupNames;
+                // A copy, so the show-all label written by Clear stays out of the shared cache.
+                UserGroupNames = new List<string>(BusinessEntities.UserGroup.GetUserGroupNames);
                 // Active criteria default to true; clearing restores this value.
                 Active = true;
                 UserGroupAddCommand = new DelegateCommand<object>(OnUserGroupAddExecute, OnUserGroupAddCanExecute);

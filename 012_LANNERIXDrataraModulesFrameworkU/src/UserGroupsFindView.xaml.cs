@@ -5,9 +5,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Controls;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.Resources;
-using LANNERIX.Dratara.Framework.Data;
-using LANNERIX.Dratara.Framework.UI;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.Services;
 

@@ -7,9 +7,6 @@ using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.Commands;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.Data;
-using LANNERIX.Dratara.Framework.UI;
-using LANNERIX.Dratara.Modules.Framework.Security.BusinessEntities;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.Services;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities;
 

@@ -11,7 +11,6 @@ using LANNERIX.Dratara.Framework.BOLBase;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Configuration;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.DAL;
-using LANNERIX.Dratara.Framework.BLLBase;
 
 namespace LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities
 {

@@ -9,9 +9,7 @@ using System.Windows.Media;
 using LANNERIX.Dratara.Framework.BOLBase;
 using LANNERIX.Dratara.Framework.Helper.Configuration;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.Helper.Utils;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.DAL;
-using LANNERIX.Dratara.Framework.Helper.Security;
 using LANNERIX.Dratara.Framework.Security;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.Properties;
 
@@ -291,7 +289,11 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities
                     {
                         foreach (MenuSubMenu item in query2)
                             if (!moduleNames.Contains(item.ModuleName))
+                            {
                                 userGroupRights.Add(new UserGroupRight(item, userGroup.UserGroupID) { ParentUserGroup = userGroup });
+                                // A module with several sub-menu rows is listed once.
+                                moduleNames.Add(item.ModuleName);
+                            }
                     };
 
                     return userGroupRights;

@@ -9,7 +9,6 @@ using LANNERIX.Dratara.Modules.Framework.UserGroup.Properties;
 using LANNERIX.Dratara.Framework.Security;
 using LANNERIX.Dratara.Framework.BOLBase;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.Helper.EF;
 using System.Collections.ObjectModel;
 using LANNERIX.Dratara.Framework.Helper.Configuration;
 
@@ -189,9 +188,8 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities
                     base.CreatedOn = sourceEntity.CreatedOn;
                     base.EditedBy = sourceEntity.EditedBy;
                     base.EditedOn = sourceEntity.EditedOn;
-                    // StatusID comes from the initial workflow status for EntityName, never from
-                    // the row, so a loaded instance does not keep the row's own status.
-                    base.StatusID = LANNERIX.Dratara.Framework.Helper.Workflows.WorkflowStatus.GetInitialStatus(EntityName).StatusID;
+                    // StatusID is part of the row's key, so the loaded instance keeps the row's own status.
+                    base.StatusID = sourceEntity.StatusID;
                 }
                 else
                 {
@@ -345,9 +343,7 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities
                         // SaveChanges commits everything pending in the caller's context, not only
                         // this row. The context belongs to the caller, which also disposes of it.
                         db.SaveChanges();
-                        // Reloading clears Modified, but Load sets StatusID to the initial
-                        // workflow status. After a save the instance can therefore carry a
-                        // different status than the stored row.
+                        // Reloading clears Modified.
                         Load(UserGroupSpecialRightItem);
                     }
 

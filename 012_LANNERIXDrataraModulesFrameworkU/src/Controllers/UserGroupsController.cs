@@ -1,6 +1,5 @@
 using Microsoft.Practices.Prism.Regions;
 using Unity;
-using LANNERIX.Dratara.Framework.Data;
 using LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities;
 
 
