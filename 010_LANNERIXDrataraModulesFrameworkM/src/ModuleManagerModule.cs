@@ -59,6 +59,8 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
             // Presenters are registered per resolve, so each Show builds fresh views; Hide finds
             // them by region name, not by these objects.
             ModulesFindPresenter modulesFindPresenter = container.Resolve<ModulesFindPresenter>();
+            // A search on the find panel reloads the module list.
+            modulesFindPresenter.ModuleFind += modulesPresenter.OnModuleFind;
 
             // Get local references to the shared regions
             IRegion mainRegion = regionManager.Regions["MainRegion"];

@@ -4,8 +4,10 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Unity;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.Modularity;
+using System.Windows.Controls.Primitives;
 using LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities;
+using MenuMainMenu = LANNERIX.Dratara.Modules.Framework.ModuleManager.DAL.MenuMainMenu;
+using MenuSubMenu = LANNERIX.Dratara.Modules.Framework.ModuleManager.DAL.MenuSubMenu;
 
 namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
 {

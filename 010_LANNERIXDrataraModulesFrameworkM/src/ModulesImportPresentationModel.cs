@@ -146,7 +146,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
         {
             get
             {
-                return this.Model.ActionList;
+                return this.m_ActionList;
             }
         }
 
@@ -183,7 +183,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
         public void Dispose()
         {
             if (this.View != null)
-                this.View.Model = this;
+                this.View.Model = null;
             this.View = null;
             this.Model = null;
         }

@@ -169,7 +169,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
             set { Model.Modified = value; }
         }
 
-        public Module ParentModule
+        public BusinessEntities.Module ParentModule
         {
             get
             {

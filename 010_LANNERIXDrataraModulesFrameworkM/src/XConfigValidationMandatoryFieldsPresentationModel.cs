@@ -48,7 +48,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
                 Service = service;
                 // Rights are looked up by the module name from settings together with the view
                 // name given here.
-                ControlRights = Model.GetControls(Settings.Default.ModuleName, "XAppResourcesDetailsView");
+                ControlRights = Model.GetControls(Settings.Default.ModuleName, "XConfigValidationMandatoryFieldsDetailsView");
 
                 XConfigValidationMandatoryFieldsSaveCommand = new DelegateCommand<object>(OnXConfigValidationMandatoryFieldsSaveExecute, OnXConfigValidationMandatoryFieldsSaveCanExecute);
                 XConfigValidationMandatoryFieldsCloseCommand = new DelegateCommand<object>(OnXConfigValidationMandatoryFieldsCloseExecute, OnXConfigValidationMandatoryFieldsCloseCanExecute);
@@ -219,7 +219,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
             get { return Model.Modified; }
         }
 
-        public Module ParentModule
+        public BusinessEntities.Module ParentModule
         {
             get
             {

@@ -164,7 +164,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
             get { return Model.Modified; }
         }
 
-        public Module ParentModule
+        public BusinessEntities.Module ParentModule
         {
             get
             {

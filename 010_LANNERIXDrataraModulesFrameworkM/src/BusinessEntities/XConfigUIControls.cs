@@ -273,9 +273,8 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
                 string entConnString = ConfigurationSetUp.GetEntConnectionString("Business", Properties.Settings.Default.EntityResources);
                 using (ModuleManagerDataContext db = new ModuleManagerDataContext(entConnString))
                 {
-                    // Rows are matched on dialog name alone. The module name is not part of this
-                    // filter.
-                    var r = from tranItem in db.XConfigUIControls where (tranItem.DialogName == dialogName.DialogName) select tranItem;
+                    // Rows of this module's dialog only, as GetDialogNames lists them.
+                    var r = from tranItem in db.XConfigUIControls where (tranItem.ModuleName == xMod.ModuleName && tranItem.DialogName == dialogName.DialogName) select tranItem;
                     if (r.Count() > 0)
                     {
                         foreach (LANNERIX.Dratara.Modules.Framework.ModuleManager.DAL.XConfigUIControls config in r)

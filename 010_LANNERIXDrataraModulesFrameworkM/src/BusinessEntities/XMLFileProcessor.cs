@@ -111,6 +111,8 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
         {
             if (!System.IO.File.Exists(fileName)) return;
 
+            ImportList = importList;
+
             XPathDocument doc = new XPathDocument(fileName);
             XPathNavigator xpathNavigator = doc.CreateNavigator();
 
