@@ -23,6 +23,9 @@ namespace LANNERIX.Dratara.Framework.Layout
         public static readonly Type[] ModuleTypes =
         {
             typeof(Modules.Framework.HistoryTracker.HistoryTrackerModule),
+            typeof(Modules.Framework.UserGroup.UserGroupModule),
+            typeof(Modules.Framework.User.UserModule),
+            typeof(Modules.Framework.ModuleManager.ModuleManagerModule),
             typeof(Modules.SimpleSCM.SCSupplierInvoice.SCSupplierInvoiceModule),
             typeof(Modules.SimpleSCM.SCProduct.SCProductModule),
             typeof(Modules.SimpleAccounting.HREmployee.HREmployeeModule),

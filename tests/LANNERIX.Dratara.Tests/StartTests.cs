@@ -50,6 +50,7 @@ namespace LANNERIX.Dratara.Tests
             Assert.True(second.Shown);
             Assert.Equal("Second", ModuleRepository.LoadedModule);
             ModuleRepository.LoadedModule = null;
+            ModuleRepository.Modules.Clear();
         }
     }
 }
