@@ -4,9 +4,7 @@ using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
 using Unity;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Presenters;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Services;
-using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Views;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Properties;
 
 namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount

@@ -251,6 +251,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount
         private void AccountTree_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             TreeViewItem sn = (TreeViewItem)((TreeView)sender).SelectedItem;
+            if (sn == null) return;
             Model.ChangeFiAccount(Int32.Parse(sn.Tag.ToString()));
         }
 

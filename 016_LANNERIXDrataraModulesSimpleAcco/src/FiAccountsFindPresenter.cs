@@ -206,9 +206,8 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount
 
         private void OnFiAccountAddExecute(object sourceAccount)
         {
-            // The live Model is published, so subscribers get the same object the filter fields
-            // are bound to.
-            var fiAccountAddEvent = _eventAggregator.GetEvent<AddFiAccountEvent>(); fiAccountAddEvent.Publish(Model);
+            // A new account in the fiscal year chosen in the filter is published.
+            var fiAccountAddEvent = _eventAggregator.GetEvent<AddFiAccountEvent>(); fiAccountAddEvent.Publish(new BusinessEntities.FiAccount { FiAccountFiscalYearID = Model.FiAccountFiscalYearID });
         }
 
         private bool OnFiAccountAddCanExecute(object sourceAccount)

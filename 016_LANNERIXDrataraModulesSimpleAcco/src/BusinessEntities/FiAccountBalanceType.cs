@@ -15,7 +15,6 @@ using System.Data.Entity.Design.PluralizationServices;
 using System.Linq;
 using System.Reflection;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.DAL;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.DAL;
 #endregion
 

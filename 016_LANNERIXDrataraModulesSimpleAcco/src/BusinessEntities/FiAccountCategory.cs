@@ -69,7 +69,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities
                     _fiAccountCategories.Clear();
                     _fiAccountCategoryDictionary.Clear();
                     //Get an instance of a DataContext.
-                    string conString = ConfigurationSetUp.GetEntConnectionString("Business", FiAccount.Properties.Settings.Default.EntityResources);
+                    string conString = ConfigurationSetUp.GetEntConnectionString("Business", LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Properties.Settings.Default.EntityResources);
                     using (FiAccountDataModelDataContext context = new FiAccountDataModelDataContext(conString))
                     {
                         IQueryable<DAL.FiAccountCategory> results = from act in context.FiAccountCategory

@@ -76,7 +76,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities
                     _fiAccountPostingTypes.Clear();
                     _fiAccountPostingTypeDictionary.Clear();
                     //Get an instance of a DataContext.
-                    string conString = ConfigurationSetUp.GetEntConnectionString("Business", FiAccount.Properties.Settings.Default.EntityResources);
+                    string conString = ConfigurationSetUp.GetEntConnectionString("Business", LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Properties.Settings.Default.EntityResources);
                     using (FiAccountDataModelDataContext context = new FiAccountDataModelDataContext(conString))
                     {
                         IQueryable<DAL.FiAccountPostingType> results = from act in context.FiAccountPostingType

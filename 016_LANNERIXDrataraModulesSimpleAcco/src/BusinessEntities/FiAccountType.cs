@@ -109,7 +109,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities
                 _fiAccountTypes.Clear();
                 _fiAccountDictionary.Clear();
                 //Get an instance of a DataContext.
-                string conString = ConfigurationSetUp.GetEntConnectionString("Business", FiAccount.Properties.Settings.Default.EntityResources);
+                string conString = ConfigurationSetUp.GetEntConnectionString("Business", LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Properties.Settings.Default.EntityResources);
                 // Here the connection string lookup happens outside the try, so a failure there
                 // reaches the caller, unlike in the other lookup classes.
                 try
@@ -178,7 +178,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities
                 // The validator is created on first access and reused, keyed on FiAccountTypeID
                 // for this instance.
                 if (_validator == null)
-                    _validator = new P2Validator(FiAccount.Properties.Settings.Default.ModuleName, EntityName, "FiAccountTypeID", this);
+                    _validator = new P2Validator(LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Properties.Settings.Default.ModuleName, EntityName, "FiAccountTypeID", this);
                 return _validator;
             }
         }

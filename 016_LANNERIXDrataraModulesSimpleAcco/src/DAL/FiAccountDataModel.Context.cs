@@ -1,3 +1,4 @@
+[assembly: System.Data.Objects.DataClasses.EdmSchema]
 namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.DAL
 {
     using System.Data.Objects;

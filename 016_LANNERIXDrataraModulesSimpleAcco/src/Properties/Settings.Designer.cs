@@ -1,0 +1,36 @@
+namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0" +
+        ".0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("FiAccount")]
+        public string ModuleName {
+            get {
+                return ((string)(this["ModuleName"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("res://*/DAL.FiAccountDataModel.csdl|res://*/DAL.FiAccountDataModel.ssdl|" +
+            "res://*/DAL.FiAccountDataModel.msl")]
+        public string EntityResources {
+            get {
+                return ((string)(this["EntityResources"]));
+            }
+        }
+    }
+}
