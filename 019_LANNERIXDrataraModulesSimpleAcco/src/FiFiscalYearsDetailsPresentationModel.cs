@@ -104,7 +104,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear
 			get {
 				Dratara.Framework.Security.User.ControlRight result;
 				// A missing entry counts as read-only.
-				if (ControlRights.TryGetValue("FiscalYearSaveBtn", out result))
+				if (ControlRights.TryGetValue("FiFiscalYearSaveBtn", out result))
 					return !result.IsActive;
 				else
 					return true;
@@ -298,7 +298,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear
 			// after that, so the buttons follow the current rights.
 			ControlRights = Model.GetControls(Properties.Settings.Default.ModuleName, "FiFiscalYearsDetailsView");
 
-			OnPropertyChanged("FiscalYearID");
+			OnPropertyChanged("FiFiscalYearID");
 			OnPropertyChanged("FiscalYearName");
 			OnPropertyChanged("FiscalYearStartDate");
 			OnPropertyChanged("FiscalYearEndDate");

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.ViewModel;
-using LANNERIX.Dratara.Modules.SimpleAccounting.Infrastructure;
 
 namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear
 {

@@ -1,3 +1,4 @@
+[assembly: System.Data.Objects.DataClasses.EdmSchema]
 #pragma warning disable 1591
 
 namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.DAL
