@@ -2,9 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
-using LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.Dal;
 using Microsoft.Practices.Prism.Events;
-using LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.Views;
 using System.Windows.Input;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.BusinessEntities;
@@ -106,8 +104,8 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
                     case MessageBoxResult.No:
                         return true;
                     case MessageBoxResult.Yes:
-                        Model.FiChequeCloseCommand.Execute(null);
-                        // The status strip is the only success signal checked after the close
+                        Model.FiChequeSaveCommand.Execute(null);
+                        // The status strip is the only success signal checked after the save
                         // command runs.
                         if (StatusStrip.Status == "green") return true;
                         break;

@@ -1,8 +1,6 @@
 using System;
 using LANNERIX.Dratara.Framework.Helper;
 using System.ComponentModel;
-using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Views;
-using LANNERIX.Dratara.Models;
 using Microsoft.Practices.Prism.Commands;
 using Unity;
 using Microsoft.Practices.Prism.Regions;
@@ -73,7 +71,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
                 if (_fiAccountNameOrNo != value)
                 {
                     _fiAccountNameOrNo = value;
-                    OnPropertyChanged("FiAccountNo");
+                    OnPropertyChanged("FiAccountNameOrNo");
                 }
             }
         }

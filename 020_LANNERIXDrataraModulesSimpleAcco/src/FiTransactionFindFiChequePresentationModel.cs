@@ -7,17 +7,11 @@ using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Regions;
 using Unity;
 using System.Linq;
-using LANNERIX.Dratara.Framework.Infrastructure.Extentions;
-using ServerCommon.Exceptions;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.Infrastructure.DataLogs;
 using System.Reflection;
-using LANNERIX.Dratara.Framework.Infrastructure.Notification;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.Services;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.BusinessEntities;
-using LANNERIX.Dratara.Common.BusinessEntities;
 using System.Data;
-using System.Net.Configuration;
 
 namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
 {

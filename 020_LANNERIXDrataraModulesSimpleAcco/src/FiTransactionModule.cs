@@ -109,6 +109,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
         {
             //-- Services
             container.RegisterType<IFiTransactionService, FiTransactionService>();
+            container.RegisterType<IFiChequeService, FiChequeService>();
 
             //-- Views
             container.RegisterType<IFiTransactionsView, FiTransactionsView>();

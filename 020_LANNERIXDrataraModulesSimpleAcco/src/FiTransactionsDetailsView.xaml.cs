@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Threading;
 using Microsoft.Practices.Prism.Commands;
 using Unity;
-using LANNERIX.Dratara.Framework.Infrastructure.Infrastructure.Interface;
 using System.Windows.Input;
 using System.Transactions;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using Unity;
-using LANNERIX.Dratara.Framework.Infrastructure.Base;
 using LANNERIX.Dratara.Framework.Helper;
 using System.Reflection;
 using Microsoft.Practices.Prism.Regions;

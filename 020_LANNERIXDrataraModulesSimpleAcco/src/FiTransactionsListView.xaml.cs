@@ -5,12 +5,8 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Practices.Prism.Events;
 using LANNERIX.Dratara.Framework.Helper;
-using LANNERIX.Dratara.Framework.Infrastructure.Enumerations;
-using LANNERIX.Dratara.Framework.Infrastructure.Interfaces;
-using LANNERIX.Dratara.Framework.Infrastructure.Services;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.BusinessEntities;
-using LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.ServiceProxy;
 using System.Windows.Input;
 using System.Windows.Media;
 

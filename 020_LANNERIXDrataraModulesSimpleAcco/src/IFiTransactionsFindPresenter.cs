@@ -1,5 +1,4 @@
 using System;    
-using LANNERIX.Dratara.Framework.Infrastructure.Presenters;
 using BusinessEntities = LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.BusinessEntities;
 using Microsoft.Practices.Prism.Events;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.Services;

@@ -1,6 +1,5 @@
 using System;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.Services;
-using LANNERIX.Dratara.Framework.Infrastructure.Presenters;
 using BusinessEntities = LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.BusinessEntities;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.BusinessEntities;
 using Microsoft.Practices.Prism.Events;
