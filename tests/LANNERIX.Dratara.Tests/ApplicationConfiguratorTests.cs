@@ -36,15 +36,9 @@ namespace LANNERIX.Dratara.Tests
             regions.Regions.Add(new Region("FindRegion"));
             container.RegisterInstance<IRegionManager>(regions);
             ModuleRepository.Modules.Remove("ApplicationConfigurator");
+            MonoHost.SkipWpfTypes(typeof(ApplicationConfiguratorModule).Assembly);
             module = new ApplicationConfiguratorModule(container, regions);
-            // Initialize names the WPF views, which Mono cannot load; there the test registers
-            // the module's other mappings itself.
-            try { module.Initialize(); }
-            catch (System.IO.FileNotFoundException)
-            {
-                container.RegisterType<IApplicationConfiguratorPresenter, ApplicationConfiguratorPresenter>();
-                container.RegisterType<IApplicationConfiguratorFindPresenter, ApplicationConfiguratorFindPresenter>();
-            }
+            module.Initialize();
             container.RegisterType<IApplicationConfiguratorView, FakeView>();
             container.RegisterType<IApplicationConfiguratorListView, FakeListView>();
             container.RegisterType<IApplicationConfiguratorFindView, FakeFindView>();

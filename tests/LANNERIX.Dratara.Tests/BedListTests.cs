@@ -13,8 +13,6 @@ using Bed = LANNERIX.Dratara.Modules.Altatec.BedList.BusinessEntities.BedList;
 
 namespace LANNERIX.Dratara.Tests
 {
-    // ModuleRepository.Modules is one static dictionary: module tests must not run in parallel.
-    [Collection("ModuleRepository")]
     public class BedListTests
     {
         private class FakeView : IBedListsView
@@ -59,10 +57,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regions);
             container.RegisterInstance<IEventAggregator>(events);
             ModuleRepository.Modules.Remove("BedList");
+            MonoHost.SkipWpfTypes(typeof(BedListModule).Assembly);
             module = new BedListModule(container, regions);
-            // Initialize registers the WPF views, which Mono can't load: the test registers what it
-            // registers, with doubles for the views and the database behind the service.
-            container.RegisterType<IBedListsListPresenter, BedListsListPresenter>();
+            module.Initialize();
             container.RegisterType<IBedListsView, FakeView>();
             container.RegisterType<IBedListsListView, FakeListView>();
             container.RegisterType<IBedListsFindView, FakeFindView>();

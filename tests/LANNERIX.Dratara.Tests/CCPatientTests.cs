@@ -14,8 +14,6 @@ using Patient = LANNERIX.Dratara.Modules.Altatec.CCPatient.BusinessEntities.CCPa
 
 namespace LANNERIX.Dratara.Tests
 {
-    // ModuleRepository.Modules is one static dictionary: module tests must not run in parallel.
-    [Collection("ModuleRepository")]
     public class CCPatientTests
     {
         private class FakeView : ICCPatientsView
@@ -60,10 +58,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regions);
             container.RegisterInstance<IEventAggregator>(events);
             ModuleRepository.Modules.Remove("CCPatient");
+            MonoHost.SkipWpfTypes(typeof(CCPatientModule).Assembly);
             module = new CCPatientModule(container, regions);
-            // Initialize registers the WPF views, which Mono can't load: the test registers what it
-            // registers, with doubles for the views and the database behind the service.
-            container.RegisterType<ICCPatientsListPresenter, CCPatientsListPresenter>();
+            module.Initialize();
             container.RegisterType<ICCPatientsView, FakeView>();
             container.RegisterType<ICCPatientsListView, FakeListView>();
             container.RegisterType<ICCPatientsFindView, FakeFindView>();

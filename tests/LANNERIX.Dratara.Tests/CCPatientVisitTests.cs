@@ -12,8 +12,6 @@ using Visit = LANNERIX.Dratara.Modules.Altatec.CCPatientVisit.BusinessEntities.C
 
 namespace LANNERIX.Dratara.Tests
 {
-    // ModuleRepository.Modules is one static dictionary: module tests must not run in parallel.
-    [Collection("ModuleRepository")]
     public class CCPatientVisitTests
     {
         private class FakeView : ICCPatientVisitsView
@@ -58,10 +56,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regions);
             container.RegisterInstance<IEventAggregator>(events);
             ModuleRepository.Modules.Remove("CCPatientVisit");
+            MonoHost.SkipWpfTypes(typeof(CCPatientVisitModule).Assembly);
             module = new CCPatientVisitModule(container, regions);
-            // Initialize registers the WPF views, which Mono can't load: the test registers what it
-            // registers, with doubles for the views and the database behind the service.
-            container.RegisterType<ICCPatientVisitsListPresenter, CCPatientVisitsListPresenter>();
+            module.Initialize();
             container.RegisterType<ICCPatientVisitsView, FakeView>();
             container.RegisterType<ICCPatientVisitsListView, FakeListView>();
             container.RegisterType<ICCPatientVisitsFindView, FakeFindView>();

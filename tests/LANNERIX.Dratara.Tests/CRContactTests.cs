@@ -51,10 +51,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regions);
             container.RegisterInstance<IEventAggregator>(new EventAggregator());
             ModuleRepository.Modules.Remove("CRContact");
+            MonoHost.SkipWpfTypes(typeof(CRContactModule).Assembly);
             module = new CRContactModule(container, regions);
-            // Initialize registers the WPF views, which Mono can't load: the test registers what it
-            // registers, with view doubles.
-            container.RegisterType<ICRContactsListPresenter, CRContactsListPresenter>();
+            module.Initialize();
             container.RegisterType<ICRContactsView, FakeView>();
             container.RegisterType<ICRContactsListView, FakeListView>();
             container.RegisterType<ICRContactsFindView, FakeFindView>();

@@ -53,10 +53,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regions);
             container.RegisterInstance<IEventAggregator>(new EventAggregator());
             ModuleRepository.Modules.Remove("CRCorrespondence");
+            MonoHost.SkipWpfTypes(typeof(CRCorrespondenceModule).Assembly);
             module = new CRCorrespondenceModule(container, regions);
-            // Initialize registers the WPF views, which Mono can't load: the test registers what it
-            // registers, with view doubles.
-            container.RegisterType<ICRCorrespondencesListPresenter, CRCorrespondencesListPresenter>();
+            module.Initialize();
             container.RegisterType<ICRCorrespondencesView, FakeView>();
             container.RegisterType<ICRCorrespondencesListView, FakeListView>();
             container.RegisterType<ICRCorrespondencesFindView, FakeFindView>();

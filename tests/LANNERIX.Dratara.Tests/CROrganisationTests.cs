@@ -53,10 +53,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regions);
             container.RegisterInstance<IEventAggregator>(new EventAggregator());
             ModuleRepository.Modules.Remove("CROrganisation");
+            MonoHost.SkipWpfTypes(typeof(CROrganisationModule).Assembly);
             module = new CROrganisationModule(container, regions);
-            // Initialize registers the WPF views, which Mono can't load: the test registers what it
-            // registers, with view doubles.
-            container.RegisterType<ICROrganisationsListPresenter, CROrganisationsListPresenter>();
+            module.Initialize();
             container.RegisterType<ICROrganisationsView, FakeView>();
             container.RegisterType<ICROrganisationsListView, FakeListView>();
             container.RegisterType<ICROrganisationsFindView, FakeFindView>();

@@ -15,8 +15,8 @@ namespace LANNERIX.Dratara.Tests
             public void UpdateFocusedControl() { }
         }
 
-        // Initialize registers and Show resolves the WPF views, which Mono can't load: the
-        // presenters are resolved with view doubles as Show does, their views put under Show's names.
+        // Show builds the WPF find view itself, which Mono can't load: the presenters are
+        // resolved with view doubles as Show does, their views put under Show's names.
         [Fact]
         public void PresentersWireViews_HideEmptiesRegions()
         {
@@ -25,8 +25,10 @@ namespace LANNERIX.Dratara.Tests
             var regions = new RegionManager();
             regions.Regions.Add(new Region("MainRegion"));
             regions.Regions.Add(new Region("FindRegion"));
+            MonoHost.SkipWpfTypes(typeof(EmptyModule).Assembly);
             var module = new EmptyModule(container, regions);
             Assert.Same(module, ModuleRepository.Modules["Empty"]);
+            module.Initialize();
             container.RegisterType<IEmptyListView, FakeListView>();
             container.RegisterType<IEmptyFindView, FakeFindView>();
 

@@ -52,11 +52,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regions);
             container.RegisterInstance<IEventAggregator>(new EventAggregator());
             ModuleRepository.Modules.Remove("EventTracker");
+            MonoHost.SkipWpfTypes(typeof(EventTrackerModule).Assembly);
             module = new EventTrackerModule(container, regions);
-            // Initialize names the WPF views, which Mono cannot load; there the test registers
-            // the module's other mappings itself.
-            try { module.Initialize(); }
-            catch (System.IO.FileNotFoundException) { container.RegisterType<IEventTrackerListPresenter, EventTrackerListPresenter>(); }
+            module.Initialize();
             container.RegisterType<IEventTrackerView, FakeView>();
             container.RegisterType<IEventTrackerListView, FakeListView>();
             container.RegisterType<IEventTrackerFindView, FakeFindView>();

@@ -61,15 +61,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regions);
             container.RegisterInstance<IEventAggregator>(events);
             ModuleRepository.Modules.Remove("FiAccount");
+            MonoHost.SkipWpfTypes(typeof(FiAccountModule).Assembly);
             module = new FiAccountModule(container, regions);
-            // Initialize names the WPF views, which Mono cannot load; there the test registers
-            // the module's other mappings itself.
-            try { module.Initialize(); }
-            catch (System.IO.FileNotFoundException)
-            {
-                container.RegisterType<IFiAccountsListPresenter, FiAccountsListPresenter>();
-                container.RegisterType<IFiAccountsFindPresenter, FiAccountsFindPresenter>();
-            }
+            module.Initialize();
             container.RegisterType<IFiAccountsView, FakeView>();
             container.RegisterType<IFiAccountsListView, FakeListView>();
             container.RegisterType<IFiAccountsFindView, FakeFindView>();

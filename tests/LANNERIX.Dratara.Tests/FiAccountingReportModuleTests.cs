@@ -23,8 +23,7 @@ namespace LANNERIX.Dratara.Tests
             public void Pick(int categoryID) { FiReportCategorySelect(this, new DataEventArgs<int>(categoryID)); }
         }
 
-        // Initialize registers the WPF views, which Mono can't load: doubles are registered in
-        // their place. The report list and the viewer are WPF and the DAL needs the database.
+        // The report list and the viewer are WPF and the DAL needs the database.
         [Fact]
         public void ShowWiresCategoryPickToReportList_HideRemovesViews()
         {
@@ -33,9 +32,11 @@ namespace LANNERIX.Dratara.Tests
             regions.Regions.Add(new Region("MainRegion"));
             regions.Regions.Add(new Region("FindRegion"));
             var container = new UnityContainer();
+            MonoHost.SkipWpfTypes(typeof(FiAccountingReportModule).Assembly);
+            var module = new FiAccountingReportModule(container, regions);
+            module.Initialize();
             container.RegisterType<IFiAccountingReportsView, FakeReportsView>();
             container.RegisterType<IFiAccountingReportsFindView, FakeFindView>();
-            var module = new FiAccountingReportModule(container, regions);
 
             module.Show();
             var list = (FakeReportsView)regions.Regions["MainRegion"].GetView("FiAccountingReportView");

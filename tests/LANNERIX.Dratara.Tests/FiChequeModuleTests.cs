@@ -46,20 +46,19 @@ namespace LANNERIX.Dratara.Tests
         FakeService service = new FakeService();
         UnityContainer container = new UnityContainer();
 
-        // Initialize registers the WPF views, which Mono can't load: the test registers the
-        // module's other types as Initialize does, with doubles for the views and the service.
         FiChequeModule ShownModule()
         {
             ModuleRepository.Modules.Remove("FiCheque");
             regions.Regions.Add(new Region("MainRegion"));
             regions.Regions.Add(new Region("FindRegion"));
             container.RegisterInstance<IEventAggregator>(events);
+            MonoHost.SkipWpfTypes(typeof(FiChequeModule).Assembly);
+            var module = new FiChequeModule(container, regions);
+            module.Initialize();
             container.RegisterInstance<IFiChequeService>(service);
-            container.RegisterType<IFiChequesListPresenter, FiChequesListPresenter>();
             container.RegisterType<IFiChequesView, FakeView>();
             container.RegisterType<IFiChequesListView, FakeListView>();
             container.RegisterType<IFiChequesFindView, FakeFindView>();
-            var module = new FiChequeModule(container, regions);
             module.Show();
             return module;
         }

@@ -47,12 +47,10 @@ namespace LANNERIX.Dratara.Tests
             regions.Regions.Add(new Region("FindRegion"));
             container.RegisterInstance<IRegionManager>(regions);
             ModuleRepository.Modules.Remove("FiFiscalYear");
+            MonoHost.SkipWpfTypes(typeof(FiFiscalYearModule).Assembly);
             var module = new FiFiscalYearModule(container, regions);
             Assert.Same(module, ModuleRepository.Modules["FiFiscalYear"]);
-            // Initialize names the WPF views, which Mono cannot load; there the test registers
-            // the module's other mappings itself.
-            try { module.Initialize(); }
-            catch (System.IO.FileNotFoundException) { container.RegisterType<IFiFiscalYearsListPresenter, FiFiscalYearsListPresenter>(); }
+            module.Initialize();
             container.RegisterType<IFiFiscalYearsView, FakeView>();
             container.RegisterType<IFiFiscalYearsListView, FakeListView>();
             container.RegisterType<IFiFiscalYearService, FakeService>();

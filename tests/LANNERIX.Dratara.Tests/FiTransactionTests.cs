@@ -62,11 +62,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regions);
             container.RegisterInstance<IEventAggregator>(new EventAggregator());
             ModuleRepository.Modules.Remove("FiTransaction");
+            MonoHost.SkipWpfTypes(typeof(FiTransactionModule).Assembly);
             module = new FiTransactionModule(container, regions, container.Resolve<IEventAggregator>());
-            // Initialize names the WPF views, which Mono cannot load; there the test registers
-            // the module's other mappings itself.
-            try { module.Initialize(); }
-            catch (System.IO.FileNotFoundException) { container.RegisterType<IFiTransactionsListPresenter, FiTransactionsListPresenter>(); }
+            module.Initialize();
             container.RegisterType<IFiTransactionsView, FakeView>();
             container.RegisterType<IFiTransactionsListView, FakeListView>();
             container.RegisterType<IFiTransactionsFindView, FakeFindView>();

@@ -15,8 +15,6 @@ using Employee = LANNERIX.Dratara.Modules.SimpleAccounting.HREmployee.BusinessEn
 
 namespace LANNERIX.Dratara.Tests
 {
-    // ModuleRepository.Modules is a static dictionary: the module tests share one collection so they run one at a time.
-    [Collection("ModuleRepository")]
     public class HREmployeeTests
     {
         private class FakeView : IHREmployeesView
@@ -60,10 +58,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regionManager);
             container.RegisterInstance<IEventAggregator>(new EventAggregator());
             ModuleRepository.Modules.Remove("HREmployee");
+            MonoHost.SkipWpfTypes(typeof(HREmployeeModule).Assembly);
             module = new HREmployeeModule(container, regionManager);
-            // Initialize registers the WPF views, which Mono can't load: the same mappings with
-            // doubles over the views and the service.
-            container.RegisterType<IHREmployeesListPresenter, HREmployeesListPresenter>();
+            module.Initialize();
             container.RegisterType<IHREmployeesView, FakeView>();
             container.RegisterType<IHREmployeesListView, FakeListView>();
             container.RegisterType<IHREmployeesFindView, FakeFindView>();

@@ -14,8 +14,6 @@ using PayrollCode = LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode.Busi
 
 namespace LANNERIX.Dratara.Tests
 {
-    // ModuleRepository.Modules is a static dictionary: the module tests share one collection so they run one at a time.
-    [Collection("ModuleRepository")]
     public class HRPayrollCodeTests
     {
         private class FakeView : IHRPayrollCodesView
@@ -58,10 +56,9 @@ namespace LANNERIX.Dratara.Tests
             container.RegisterInstance<IRegionManager>(regionManager);
             container.RegisterInstance<IEventAggregator>(new EventAggregator());
             ModuleRepository.Modules.Remove("HRPayrollCode");
+            MonoHost.SkipWpfTypes(typeof(HRPayrollCodeModule).Assembly);
             module = new HRPayrollCodeModule(container, regionManager);
-            // Initialize registers the WPF views, which Mono can't load: the same mappings with
-            // doubles over the views and the service.
-            container.RegisterType<IHRPayrollCodesListPresenter, HRPayrollCodesListPresenter>();
+            module.Initialize();
             container.RegisterType<IHRPayrollCodesView, FakeView>();
             container.RegisterType<IHRPayrollCodesListView, FakeListView>();
             container.RegisterType<IHRPayrollCodesFindView, FakeFindView>();

@@ -44,20 +44,19 @@ namespace LANNERIX.Dratara.Tests
         FakeService service = new FakeService();
         UnityContainer container = new UnityContainer();
 
-        // Initialize registers the WPF views, which Mono can't load: the test registers the
-        // module's other types as Initialize does, with doubles for the views and the service.
         REPlotModule ShownModule()
         {
             ModuleRepository.Modules.Remove("REPlot");
             regions.Regions.Add(new Region("MainRegion"));
             regions.Regions.Add(new Region("FindRegion"));
             container.RegisterInstance<IEventAggregator>(events);
+            MonoHost.SkipWpfTypes(typeof(REPlotModule).Assembly);
+            var module = new REPlotModule(container, regions);
+            module.Initialize();
             container.RegisterInstance<IREPlotService>(service);
-            container.RegisterType<IREPlotsListPresenter, REPlotsListPresenter>();
             container.RegisterType<IREPlotsView, FakeView>();
             container.RegisterType<IREPlotsListView, FakeListView>();
             container.RegisterType<IREPlotsFindView, FakeFindView>();
-            var module = new REPlotModule(container, regions);
             module.Show();
             return module;
         }
