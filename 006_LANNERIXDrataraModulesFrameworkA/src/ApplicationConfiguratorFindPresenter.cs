@@ -84,7 +84,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ApplicationConfigurator
 
 
                 // Passes the derived name, the file's version string and the full chosen path.
-                ModuleRepository.SaveModule(moduleName, versionInfo.FileVersion, openFileDialog.FileName);
+                ModuleRepository.SaveModule(moduleName, versionInfo.FileVersion ?? "", openFileDialog.FileName);
             }
 
         }

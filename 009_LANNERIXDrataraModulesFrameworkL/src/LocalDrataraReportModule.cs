@@ -46,7 +46,7 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport
 
                 //Add the view to the main region. The name you pass is later used to get a specific View.
                 MainRegion.Add(presenter.View, "LocalDrataraReportView");
-                var findView = container.Resolve<LocalDrataraReportsFindView>();
+                var findView = container.Resolve<ILocalDrataraReportsFindView>();
 
                 FindRegion.Add(findView, "LocalDrataraReportFindView");
                 // Subscribed after both views are added, so a failure before this point leaves no

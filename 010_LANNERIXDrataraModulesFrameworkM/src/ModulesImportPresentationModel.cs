@@ -241,6 +241,8 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
 
             else
                 MessageStack.Add(new P2TransactionMessage("red", P2Translator.GetResource("ModulesUploadedError")));
+            // The status strip reads the stack on this notification.
+            OnPropertyChanged("MessageStack");
         }
 
         private bool OnModuleUploadCommandCanExecute(object source)

@@ -17,9 +17,12 @@ namespace LANNERIX.Dratara.Modules.Framework.User
         private IUnityContainer container;
         private IRegionManager regionManager;
 
+        private static SubscriptionToken findSubscriptionToken;
+        private static SubscriptionToken addSubscriptionToken;
+
         /// <summary>
-        /// Subscribes to find and add requests with strong-reference defaults, so this presenter
-        /// stays alive while the event aggregator does.
+        /// Subscribes to find and add requests. Show and Hide build new presenters, so the tokens
+        /// are static and the newest one replaces the earlier subscription.
         /// </summary>
         public UsersListPresenter(
             IUsersListView view,
@@ -34,10 +37,12 @@ namespace LANNERIX.Dratara.Modules.Framework.User
             this.regionManager = regionManager;
 
             FindUserEvent findUserEvent = _eventAggregator.GetEvent<FindUserEvent>();
-            findUserEvent.Subscribe(FindUser);
+            if (findSubscriptionToken != null) findUserEvent.Unsubscribe(findSubscriptionToken);
+            findSubscriptionToken = findUserEvent.Subscribe(FindUser);
 
             AddUserEvent addUserEvent = _eventAggregator.GetEvent<AddUserEvent>();
-            addUserEvent.Subscribe(OpenUser);
+            if (addSubscriptionToken != null) addUserEvent.Unsubscribe(addSubscriptionToken);
+            addSubscriptionToken = addUserEvent.Subscribe(OpenUser);
 
             View.UserSelected += delegate(object sender, DataEventArgs<UserBO> e) 
             {

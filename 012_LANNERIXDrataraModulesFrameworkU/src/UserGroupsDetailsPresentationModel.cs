@@ -649,6 +649,8 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
             this.OnPropertyChanged("UserGroupDescription");
             this.OnPropertyChanged("Active"); 
             this.OnPropertyChanged("MessageStack");
+            // The rights were reloaded by the save; the list binds to the new collection.
+            this.OnPropertyChanged("UserGroupModuleList");
             this.UserGroupCancelCommand.RaiseCanExecuteChanged();
             this.UserGroupCloseCommand.RaiseCanExecuteChanged();
             this.UserGroupSaveCommand.RaiseCanExecuteChanged();
@@ -668,7 +670,12 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
 
                 MessageStack.AddRange(Model.InsertAndUpdate(true));
                 if (MessageStack.StatusMessage.MessageStatus < P2ValidationStatus.Red)
+                {
+                    // A new group saved from the close prompt joins the list here too.
+                    if (ParentList != null && !ParentList.Contains(Model))
+                        ParentList.Add(Model);
                     return true;
+                }
 
                 return false;
             }
@@ -761,9 +768,9 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
         {
             try
             {
-                // The stack is not cleared here, so the delete results are appended to any
-                // messages already shown.
+                MessageStack.Clear();
                 MessageStack.AddRange(Model.DeletefromDB());
+                OnPropertyChanged("MessageStack");
                 if (MessageStack.StatusMessage.MessageStatus < P2ValidationStatus.Red)
                     return true;
 

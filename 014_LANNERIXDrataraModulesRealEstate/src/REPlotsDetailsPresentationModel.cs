@@ -410,6 +410,8 @@ namespace LANNERIX.Dratara.Modules.RealEstate.REPlot
             MessageStack.Clear();
             // The stack is cleared first so only messages from this save are shown and checked.
             Model.InsertAndUpdate(MessageStack, true);
+            // The status strip reads the stack on this notification.
+            OnPropertyChanged("MessageStack");
 
             // Success needs both no Red status and a model no longer marked modified; a save that
             // leaves Modified set counts as failed.

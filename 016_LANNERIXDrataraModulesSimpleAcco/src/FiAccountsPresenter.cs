@@ -19,6 +19,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount
         private IUnityContainer container;
         private IRegionManager regionManager;
         private IFiAccountsListPresenter listPresenter;
+        private static SubscriptionToken addSubscriptionToken;
 
         public FiAccountsPresenter(IFiAccountsView view, IFiAccountsListPresenter listPresenter, IUnityContainer container,
             IRegionManager regionManager, IEventAggregator eventAggregator)
@@ -31,7 +32,9 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount
                 this.listPresenter = listPresenter;
 
                 this.listPresenter.FiAccountOpened += OnFiAccountOpened;
-                eventAggregator.GetEvent<AddFiAccountEvent>().Subscribe(OpenFiAccount);
+                AddFiAccountEvent addEvent = eventAggregator.GetEvent<AddFiAccountEvent>();
+                if (addSubscriptionToken != null) addEvent.Unsubscribe(addSubscriptionToken);
+                addSubscriptionToken = addEvent.Subscribe(OpenFiAccount);
 
                 View.SetHeader(listPresenter.View);
             }
@@ -43,9 +46,12 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount
 
         public IFiAccountsView View { get; set; }
 
+        /// <summary>
+        /// The window edits a fresh copy of the row, so edits left with "No" stay off the list.
+        /// </summary>
         public void OnFiAccountOpened(object sender, DataEventArgs<BusinessEntities.FiAccount> e)
         {
-            OpenFiAccount(e.Value);
+            OpenFiAccount(new BusinessEntities.FiAccount(e.Value.FiAccountID));
         }
 
         /// <summary>

@@ -318,6 +318,8 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear
 		{
 			MessageStack.Clear();
 			Model.InsertAndUpdate(MessageStack, true);
+			// The status strip reads the stack on this notification.
+			OnPropertyChanged("MessageStack");
 
 			if (MessageStack.StatusMessage.MessageStatus != P2ValidationStatus.DataError && !Model.Modified)
 			{

@@ -19,6 +19,8 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HREmployee
         private IEventAggregator _eventAggregator;
         private IUnityContainer container;
         private IRegionManager regionManager;
+        private static SubscriptionToken findSubscriptionToken;
+        private static SubscriptionToken addSubscriptionToken;
 
         public HREmployeesListPresenter(IHREmployeesListView view, IHREmployeeService service, IEventAggregator eventAggregator,
             IUnityContainer container, IRegionManager regionManager)
@@ -31,8 +33,12 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HREmployee
                 this.regionManager = regionManager;
                 hrEmployeeService = service;
 
-                _eventAggregator.GetEvent<FindHREmployeeEvent>().Subscribe(FindHREmployee);
-                _eventAggregator.GetEvent<AddHREmployeeEvent>().Subscribe(OpenHREmployee);
+                FindHREmployeeEvent findEvent = _eventAggregator.GetEvent<FindHREmployeeEvent>();
+                if (findSubscriptionToken != null) findEvent.Unsubscribe(findSubscriptionToken);
+                findSubscriptionToken = findEvent.Subscribe(FindHREmployee);
+                AddHREmployeeEvent addEvent = _eventAggregator.GetEvent<AddHREmployeeEvent>();
+                if (addSubscriptionToken != null) addEvent.Unsubscribe(addSubscriptionToken);
+                addSubscriptionToken = addEvent.Subscribe(OpenHREmployee);
 
                 View.HREmployeeSelected += delegate { };
                 View.HREmployeeOpened += OnHREmployeeOpened;

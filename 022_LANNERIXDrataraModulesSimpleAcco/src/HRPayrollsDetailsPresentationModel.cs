@@ -158,7 +158,10 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll
                     if (item == null)
                         Model.PayrollItems.Add(edited);
                     else
+                    {
                         item.UpdateFrom(edited);
+                        item.OnAllPropertiesChanged();
+                    }
                     if (itemModel.Stored)
                         ReloadItems();
                     Model.TotalAmount = Model.ItemsTotal;

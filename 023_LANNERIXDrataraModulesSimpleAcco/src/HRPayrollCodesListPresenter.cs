@@ -19,6 +19,8 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode
         private IEventAggregator _eventAggregator;
         private IUnityContainer container;
         private IRegionManager regionManager;
+        private static SubscriptionToken findSubscriptionToken;
+        private static SubscriptionToken addSubscriptionToken;
 
         public HRPayrollCodesListPresenter(IHRPayrollCodesListView view, IHRPayrollCodeService service, IEventAggregator eventAggregator,
             IUnityContainer container, IRegionManager regionManager)
@@ -31,8 +33,12 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayrollCode
                 this.regionManager = regionManager;
                 hrPayrollCodeService = service;
 
-                _eventAggregator.GetEvent<FindHRPayrollCodeEvent>().Subscribe(FindHRPayrollCode);
-                _eventAggregator.GetEvent<AddHRPayrollCodeEvent>().Subscribe(OpenHRPayrollCode);
+                FindHRPayrollCodeEvent findEvent = _eventAggregator.GetEvent<FindHRPayrollCodeEvent>();
+                if (findSubscriptionToken != null) findEvent.Unsubscribe(findSubscriptionToken);
+                findSubscriptionToken = findEvent.Subscribe(FindHRPayrollCode);
+                AddHRPayrollCodeEvent addEvent = _eventAggregator.GetEvent<AddHRPayrollCodeEvent>();
+                if (addSubscriptionToken != null) addEvent.Unsubscribe(addSubscriptionToken);
+                addSubscriptionToken = addEvent.Subscribe(OpenHRPayrollCode);
 
                 View.HRPayrollCodeSelected += delegate { };
                 View.HRPayrollCodeOpened += OnHRPayrollCodeOpened;

@@ -147,13 +147,11 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
             Note.GetBindingExpression(TextBox.TextProperty).UpdateSource();
             FiscalYear.GetBindingExpression(ComboBox.SelectedValueProperty);
 
-            SCSupplierInvoiceHeaderID.Text = Model.SCSupplierInvoiceHeaderID.ToString();
             DocumentNo.Text = Model.DocumentNo;
             // A new invoice has no booking date yet.
             if (Model.Model.BookingDate.HasValue) BookingDate.Text = Model.Model.BookingDate.Value.ToShortDateString();
             BookingDate.SelectedDate = Model.Model.BookingDate;
             SupplierNameCur.GetBindingExpression(TextBox.TextProperty).UpdateSource();
-            // Setting Text above replaced the one-way binding, so there may be none left.
             SCSupplierInvoiceHeaderID.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
         }
 

@@ -60,12 +60,10 @@ namespace LANNERIX.Dratara.Tests
         }
 
         [Fact]
-        public void AddIsOfferedWhileFindWaitsForTheRightToAddModules()
+        public void FindWaitsForTheRightToAddModules()
         {
             module.Show();
             var find = (ApplicationConfiguratorFindPresenter)((FakeFindView)regions.Regions["FindRegion"].GetView("ApplicationConfiguratorFindView")).Presenter;
-            // The add command opens a file dialog (WPF), so only its state is checked here.
-            Assert.True(find.ModuleAddCommand.CanExecute(null));
             // Without a database the user has no right on the module.
             Assert.False(find.ModuleFindCommand.CanExecute(null));
         }

@@ -15,10 +15,8 @@ namespace LANNERIX.Dratara.Tests
             public void UpdateFocusedControl() { }
         }
 
-        // Show builds the WPF find view itself, which Mono can't load: the presenters are
-        // resolved with view doubles as Show does, their views put under Show's names.
         [Fact]
-        public void PresentersWireViews_HideEmptiesRegions()
+        public void ShowPutsTheListAndFindViewsIntoTheRegionsAndHideRemovesThem()
         {
             ModuleRepository.Modules.Remove("Empty");
             var container = new UnityContainer();
@@ -31,15 +29,16 @@ namespace LANNERIX.Dratara.Tests
             module.Initialize();
             container.RegisterType<IEmptyListView, FakeListView>();
             container.RegisterType<IEmptyFindView, FakeFindView>();
+            // Show also resolves the WPF find view class itself and drops it; Mono can't build
+            // it, so it comes back empty.
+            container.RegisterFactory(typeof(EmptyModule).Assembly.GetType(typeof(EmptyModule).Namespace + ".EmptyFindView"), c => null);
 
-            var list = container.Resolve<EmptyListPresenter>();
-            var find = container.Resolve<EmptyFindPresenter>();
-            Assert.Same(list, list.View.Model);
-            Assert.Same(find, find.View.Presenter);
-            Assert.NotNull(find.Model);
+            module.Show();
+            var list = (FakeListView)regions.Regions["MainRegion"].GetView("EmptyListView");
+            var find = (FakeFindView)regions.Regions["FindRegion"].GetView("EmptyFindView");
+            Assert.IsType<EmptyListPresenter>(list.Model);
+            Assert.NotNull(((EmptyFindPresenter)find.Presenter).Model);
 
-            regions.Regions["MainRegion"].Add(list.View, "EmptyListView");
-            regions.Regions["FindRegion"].Add(find.View, "EmptyFindView");
             module.Hide();
             Assert.Empty(((Region)regions.Regions["MainRegion"]).Views);
             Assert.Empty(((Region)regions.Regions["FindRegion"]).Views);

@@ -143,6 +143,9 @@ namespace LANNERIX.Dratara.Tests
         public void AddedOrRemovedLinesCountAsChangesOfTheTransaction()
         {
             var header = new FiTransactionHeader();
+            // The window pushes its empty boxes into a new transaction when it opens.
+            header.DocumentNo = "";
+            header.BookingDescription = "";
             Assert.False(header.IsModifiedWithItems);
 
             header.DebitTransactionItems.Add(new FiTransactionItem { FiAccountAmountDebit = 40m });

@@ -39,10 +39,11 @@ namespace LANNERIX.Dratara.Tests
 
         private class FakeService : IHREmployeeService
         {
+            public int Calls;
             public Employee Asked;
             public ObservableCollection<Employee> Result = new ObservableCollection<Employee> { new Employee() };
             public ObservableCollection<Employee> RetrieveHREmployees() { return Result; }
-            public ObservableCollection<Employee> RetrieveHREmployees(Employee template) { Asked = template; return Result; }
+            public ObservableCollection<Employee> RetrieveHREmployees(Employee template) { Calls++; Asked = template; return Result; }
             public DataSet RetrieveHREmployeeAsDataset(int employeeID) { return new DataSet(); }
         }
 
@@ -81,18 +82,21 @@ namespace LANNERIX.Dratara.Tests
         }
 
         [Fact]
-        public void FindHandsTheTypedCriteriaToTheServiceAndFillsTheList()
+        public void FindHandsTheTypedCriteriaToTheServiceOnceAfterHideAndShowAndFillsTheList()
         {
-            var presenter = container.Resolve<HREmployeesPresenter>();
-            var find = container.Resolve<HREmployeesFindPresenter>();
+            module.Show();
+            module.Hide();
+            module.Show();
+            var find = (HREmployeesFindPresenter)((FakeFindView)regionManager.Regions["FindRegion"].GetView("HREmployeesFindView")).Presenter;
             find.FirstNameEn = "Sami";
             find.StatusID = 7;
 
             find.HREmployeeFindCommand.Execute(null);
 
+            Assert.Equal(1, service.Calls);
             Assert.Equal("Sami", service.Asked.FirstNameEn);
             Assert.Equal(7, service.Asked.StatusID);
-            var list = (FakeListView)((FakeView)presenter.View).Header;
+            var list = (FakeListView)((FakeView)regionManager.Regions["MainRegion"].GetView("HREmployeesView")).Header;
             Assert.Same(service.Result, list.Model);
         }
 

@@ -38,10 +38,11 @@ namespace LANNERIX.Dratara.Tests
 
         private class FakeService : IHRPayrollCodeService
         {
+            public int Calls;
             public PayrollCode Asked;
             public List<PayrollCode> Result = new List<PayrollCode> { new PayrollCode() };
             public List<PayrollCode> RetrieveHRPayrollCodes() { return Result; }
-            public List<PayrollCode> RetrieveHRPayrollCodes(PayrollCode template) { Asked = template; return Result; }
+            public List<PayrollCode> RetrieveHRPayrollCodes(PayrollCode template) { Calls++; Asked = template; return Result; }
         }
 
         private readonly UnityContainer container = new UnityContainer();
@@ -79,18 +80,21 @@ namespace LANNERIX.Dratara.Tests
         }
 
         [Fact]
-        public void FindHandsTheTypedCriteriaToTheServiceAndFillsTheList()
+        public void FindHandsTheTypedCriteriaToTheServiceOnceAfterHideAndShowAndFillsTheList()
         {
-            var presenter = container.Resolve<HRPayrollCodesPresenter>();
-            var find = container.Resolve<HRPayrollCodesFindPresenter>();
+            module.Show();
+            module.Hide();
+            module.Show();
+            var find = (HRPayrollCodesFindPresenter)((FakeFindView)regionManager.Regions["FindRegion"].GetView("HRPayrollCodesFindView")).Presenter;
             find.PayrollCodeNameEn = "Bonus";
             find.StatusID = 5002;
 
             find.HRPayrollCodeFindCommand.Execute(null);
 
+            Assert.Equal(1, service.Calls);
             Assert.Equal("Bonus", service.Asked.PayrollCodeNameEn);
             Assert.Equal(5002, service.Asked.StatusID);
-            var list = (FakeListView)((FakeView)presenter.View).Header;
+            var list = (FakeListView)((FakeView)regionManager.Regions["MainRegion"].GetView("HRPayrollCodesView")).Header;
             Assert.Same(service.Result, list.Model);
         }
 

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace LANNERIX.Dratara.Tests
 {
-    // Show resolves the WPF find view and the DAL reads the database, so the tests go around them.
+    // The DAL reads the database, so the tests hand the module view doubles and go around it.
     public class LocalDrataraReportTests
     {
         private class FakeReportsView : ILocalDrataraReportsView
@@ -25,25 +25,30 @@ namespace LANNERIX.Dratara.Tests
             public void Select(int categoryID) { CYLocalDrataraReportSelect(this, new DataEventArgs<int>(categoryID)); }
         }
 
-        private readonly UnityContainer container = new UnityContainer();
         private readonly RegionManager regions = new RegionManager();
+        private readonly LocalDrataraReportModule module;
 
         public LocalDrataraReportTests()
         {
+            var container = new UnityContainer();
             regions.Regions.Add(new Region("MainRegion"));
             regions.Regions.Add(new Region("FindRegion"));
             container.RegisterInstance<IRegionManager>(regions);
+            ModuleRepository.Modules.Remove("LocalDrataraReport");
+            MonoHost.SkipWpfTypes(typeof(LocalDrataraReportModule).Assembly);
+            module = new LocalDrataraReportModule(container, regions);
+            module.Initialize();
             container.RegisterType<ILocalDrataraReportsView, FakeReportsView>();
+            container.RegisterType<ILocalDrataraReportsFindView, FakeFindView>();
         }
 
         [Fact]
-        public void ModuleIsListedAndHideRemovesTheViewsShowAdded()
+        public void ShowPutsTheReportAndCategoryViewsIntoTheRegionsAndHideRemovesThem()
         {
-            ModuleRepository.Modules.Remove("LocalDrataraReport");
-            var module = new LocalDrataraReportModule(container, regions);
             Assert.Same(module, ModuleRepository.Modules["LocalDrataraReport"]);
-            regions.Regions["MainRegion"].Add(new FakeReportsView(), "LocalDrataraReportView");
-            regions.Regions["FindRegion"].Add(new FakeFindView(), "LocalDrataraReportFindView");
+            module.Show();
+            Assert.IsType<FakeReportsView>(regions.Regions["MainRegion"].GetView("LocalDrataraReportView"));
+            Assert.IsType<FakeFindView>(regions.Regions["FindRegion"].GetView("LocalDrataraReportFindView"));
 
             module.Hide();
             Assert.Empty(regions.Regions["MainRegion"].Views);
@@ -53,12 +58,11 @@ namespace LANNERIX.Dratara.Tests
         [Fact]
         public void SelectingACategoryListsItsReports()
         {
-            var presenter = container.Resolve<LocalDrataraReportsPresenter>();
-            var findView = new FakeFindView();
-            findView.CYLocalDrataraReportSelect += presenter.OnCYLocalDrataraReportSelected;
+            module.Show();
 
-            findView.Select(7);
-            Assert.Equal(7, ((FakeReportsView)presenter.View).Page);
+            ((FakeFindView)regions.Regions["FindRegion"].GetView("LocalDrataraReportFindView")).Select(7);
+
+            Assert.Equal(7, ((FakeReportsView)regions.Regions["MainRegion"].GetView("LocalDrataraReportView")).Page);
         }
 
         [Fact]

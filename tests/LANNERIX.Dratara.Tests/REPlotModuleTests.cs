@@ -134,5 +134,18 @@ namespace LANNERIX.Dratara.Tests
             add.Execute(null);
             Assert.Equal(-1, added.PlotID);
         }
+
+        // The dialog is WPF, so the model runs without one; the save fails without a database.
+        [Fact]
+        public void ARefusedSaveIsReportedToTheStatusStrip()
+        {
+            var model = new REPlotsDetailsPresentationModel(null, new Plot(), service);
+            string raised = null;
+            model.PropertyChanged += (sender, e) => raised = e.PropertyName;
+
+            Assert.False(model.Save());
+            Assert.Equal(P2ValidationStatus.Red, model.MessageStack.StatusMessage.MessageStatus);
+            Assert.Equal("MessageStack", raised);
+        }
     }
 }

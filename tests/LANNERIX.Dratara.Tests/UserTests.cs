@@ -36,10 +36,11 @@ namespace LANNERIX.Dratara.Tests
 
         class FakeUserService : IUserService
         {
+            public int Calls;
             public UserBO Asked;
             public ObservableCollection<UserBO> Result = new ObservableCollection<UserBO> { new UserBO() };
             public ObservableCollection<UserBO> RetrieveUsers() { return Result; }
-            public ObservableCollection<UserBO> RetrieveUsers(UserBO template) { Asked = template; return Result; }
+            public ObservableCollection<UserBO> RetrieveUsers(UserBO template) { Calls++; Asked = template; return Result; }
         }
 
         private readonly UnityContainer container = new UnityContainer();
@@ -85,8 +86,10 @@ namespace LANNERIX.Dratara.Tests
         }
 
         [Fact]
-        public void FindSendsTheCriteriaToTheServiceAndFillsTheList()
+        public void FindSendsTheCriteriaToTheServiceOnceAfterHideAndShowAndFillsTheList()
         {
+            module.Show();
+            module.Hide();
             UsersFindPresenter find = ShowAndGetFindPresenter();
             var list = (FakeUsersListView)((FakeUsersView)regions.Regions["MainRegion"].GetView("UsersView")).Header;
             find.UserID = "adm";
@@ -94,6 +97,7 @@ namespace LANNERIX.Dratara.Tests
 
             find.UserFindCommand.Execute(null);
 
+            Assert.Equal(1, service.Calls);
             Assert.Equal("adm", service.Asked.UserID);
             Assert.Equal(2, service.Asked.UserGroupID);
             Assert.Same(service.Result, list.Model);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Forms.Integration;
 using Microsoft.Reporting.WinForms;
 
@@ -8,7 +9,7 @@ namespace LANNERIX.Dratara.Framework.Helper
 {
     /// <summary>
     /// A window with a report viewer: a local RDLC report with its data sources by name, or a
-    /// report server's URL.
+    /// report server's URL-access link in a browser.
     /// </summary>
     public class P2ReportViewer : Window
     {
@@ -18,25 +19,26 @@ namespace LANNERIX.Dratara.Framework.Helper
         {
             viewer.ProcessingMode = ProcessingMode.Local;
             viewer.LocalReport.ReportPath = rdlcPath;
+            // A data source takes a list: a single object is handed in as a one-item list.
             foreach (DictionaryEntry source in dataSources)
-                viewer.LocalReport.DataSources.Add(new ReportDataSource((string)source.Key, source.Value));
-            Open(title);
+                viewer.LocalReport.DataSources.Add(new ReportDataSource((string)source.Key,
+                    source.Value is IEnumerable ? source.Value : new ArrayList { source.Value }));
+            Open(title, new WindowsFormsHost { Child = viewer });
+            viewer.RefreshReport();
         }
 
+        // A report server's URL-access link renders in a browser.
         public P2ReportViewer(string url, string title)
         {
-            viewer.ProcessingMode = ProcessingMode.Remote;
-            viewer.ServerReport.ReportServerUrl = new Uri(url);
-            Open(title);
+            Open(title, new WebBrowser { Source = new Uri(url) });
         }
 
-        private void Open(string title)
+        private void Open(string title, object content)
         {
             Title = title;
             Width = 900;
             Height = 700;
-            Content = new WindowsFormsHost { Child = viewer };
-            viewer.RefreshReport();
+            Content = content;
         }
     }
 }

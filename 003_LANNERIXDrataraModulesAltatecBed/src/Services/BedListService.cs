@@ -64,6 +64,10 @@ namespace LANNERIX.Dratara.Modules.Altatec.BedList.Services
                     if (!string.IsNullOrEmpty(templateEntity.Category))
                         results = results.Where(t => t.Category.Contains(templateEntity.Category));
 
+                    // A null or negative account number means "any".
+                    if (templateEntity.AccountNr != null && templateEntity.AccountNr > -1)
+                        results = results.Where(t => t.AccountNr == templateEntity.AccountNr);
+
                     // Only a StatusID of -1 or below turns this filter off; zero is a real code
                     // and still filters.
                     if (templateEntity.StatusID > -1)

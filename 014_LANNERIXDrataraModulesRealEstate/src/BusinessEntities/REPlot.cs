@@ -7,6 +7,7 @@ namespace LANNERIX.Dratara.Modules.RealEstate.REPlot.BusinessEntities
     using LANNERIX.Dratara.Framework.Helper;
     using LANNERIX.Dratara.Framework.Helper.Configuration;
     using LANNERIX.Dratara.Framework.Helper.Workflows;
+    using LANNERIX.Dratara.Framework.Security;
     using LANNERIX.Dratara.Modules.RealEstate.REPlot.DAL;
     using LANNERIX.Dratara.Modules.RealEstate.REPlot.Properties;
 
@@ -278,7 +279,7 @@ namespace LANNERIX.Dratara.Modules.RealEstate.REPlot.BusinessEntities
                             DAL.REPlot plot;
                             if (PlotID < 0)
                             {
-                                plot = new DAL.REPlot { CreatedBy = this.CreatedBy, CreatedOn = DateTime.Now };
+                                plot = new DAL.REPlot { CreatedBy = User.Current.UserID, CreatedOn = DateTime.Now };
                                 db.AddToREPlot(plot);
                             }
                             else
@@ -298,7 +299,7 @@ namespace LANNERIX.Dratara.Modules.RealEstate.REPlot.BusinessEntities
                                 plot.Note = this.Note;
                                 plot.PlotCategoryID = this.PlotCategoryID;
                                 plot.StatusID = this.StatusID;
-                                plot.EditedBy = this.EditedBy;
+                                plot.EditedBy = User.Current.UserID;
                                 plot.EditedOn = DateTime.Now;
                                 db.SaveChanges();
                                 tran.Complete();
@@ -308,7 +309,10 @@ namespace LANNERIX.Dratara.Modules.RealEstate.REPlot.BusinessEntities
                                     PlotID = plot.PlotID;
                                 }
                                 else
+                                {
+                                    SaveChangeLog(PlotID);
                                     MessageStack.Add(new P2TransactionMessage("green", P2Translator.GetResource("TMsg_REPlotUpdated")));
+                                }
                             }
                         }
                     }

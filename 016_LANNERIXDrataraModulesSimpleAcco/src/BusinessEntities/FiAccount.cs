@@ -5,6 +5,7 @@ using LANNERIX.Dratara.Framework.BOLBase;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Configuration;
 using LANNERIX.Dratara.Framework.Helper.Workflows;
+using LANNERIX.Dratara.Framework.Security;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.DAL;
 using Settings = LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Properties.Settings;
 
@@ -256,7 +257,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities
                         DAL.FiAccount account;
                         if (FiAccountID < 0)
                         {
-                            account = new DAL.FiAccount { CreatedBy = CreatedBy, CreatedOn = DateTime.Now };
+                            account = new DAL.FiAccount { CreatedBy = User.Current.UserID, CreatedOn = DateTime.Now };
                             db.AddToFiAccount(account);
                         }
                         else
@@ -278,7 +279,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities
                             account.ParentFiAccountID = ParentFiAccountID < 0 ? (int?)null : ParentFiAccountID;
                             account.SortingPosition = SortingPosition;
                             account.StatusID = StatusID;
-                            account.EditedBy = EditedBy;
+                            account.EditedBy = User.Current.UserID;
                             account.EditedOn = DateTime.Now;
                             db.SaveChanges();
                             tran.Complete();

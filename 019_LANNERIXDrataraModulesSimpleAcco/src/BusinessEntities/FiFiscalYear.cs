@@ -4,6 +4,7 @@ using System.Transactions;
 using LANNERIX.Dratara.Framework.BOLBase;
 using LANNERIX.Dratara.Framework.Helper;
 using LANNERIX.Dratara.Framework.Helper.Configuration;
+using LANNERIX.Dratara.Framework.Security;
 using LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.DAL;
 using Settings = LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.Properties.Settings;
 
@@ -138,7 +139,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.BusinessEntitie
                     DAL.FiFiscalYear row;
                     if (FiscalYearID < 0)
                     {
-                        row = new DAL.FiFiscalYear { CreatedBy = CreatedBy, CreatedOn = DateTime.Now };
+                        row = new DAL.FiFiscalYear { CreatedBy = User.Current.UserID, CreatedOn = DateTime.Now };
                         if (StatusID == -1) StatusID = StatusNew;
                         db.AddToFiFiscalYear(row);
                     }
@@ -156,7 +157,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.BusinessEntitie
                     row.FiscalYearEndDate = FiscalYearEndDate;
                     row.NextYearID = NextYearID;
                     row.StatusID = StatusID;
-                    row.EditedBy = EditedBy;
+                    row.EditedBy = User.Current.UserID;
                     row.EditedOn = DateTime.Now;
                     db.SaveChanges();
                     tran.Complete();
@@ -213,7 +214,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.BusinessEntitie
                 {
                     DAL.FiFiscalYear row = db.FiFiscalYear.First(fy => fy.FiscalYearID == FiscalYearID);
                     row.StatusID = statusID;
-                    row.EditedBy = EditedBy;
+                    row.EditedBy = User.Current.UserID;
                     row.EditedOn = DateTime.Now;
                     db.SaveChanges();
                     StatusID = statusID;

@@ -208,8 +208,8 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.Services
                 FiscalYearID = header.FiscalYearID,
                 FiTransactionHeaderID = header.FiTransactionHeaderID,
                 FiAccountID = fiAccountID,
-                FiAccountAmountDebit = balance > 0 ? balance : (decimal?)null,
-                FiAccountAmountCredit = balance < 0 ? -balance : (decimal?)null,
+                FiAccountAmountDebit = balance > 0 ? balance : 0m,
+                FiAccountAmountCredit = balance < 0 ? -balance : 0m,
                 BookingDescription = header.BookingDescription,
                 CreatedBy = header.CreatedBy,
                 CreatedOn = DateTime.Now

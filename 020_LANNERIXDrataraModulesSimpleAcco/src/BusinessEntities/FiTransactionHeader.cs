@@ -19,9 +19,9 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.BusinessEntiti
     public class FiTransactionHeader : BizObject, INotifyPropertyChanged, IDataErrorInfo
     {
         private int _fiTransactionHeaderID = -1;
-        private string _documentNo;
+        private string _documentNo = string.Empty;
         private DateTime? _documentDate;
-        private string _bookingDescription;
+        private string _bookingDescription = string.Empty;
         private int? _bookingID;
         private DateTime? _bookingDate;
         private int _fiscalYearID = -1;
@@ -152,9 +152,9 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction.BusinessEntiti
         public void Load(DAL.FiTransactionHeader header)
         {
             _fiTransactionHeaderID = header.FiTransactionHeaderID;
-            DocumentNo = header.DocumentNo;
+            DocumentNo = header.DocumentNo ?? string.Empty;
             DocumentDate = header.DocumentDate;
-            BookingDescription = header.BookingDescription;
+            BookingDescription = header.BookingDescription ?? string.Empty;
             BookingID = header.BookingID;
             BookingDate = header.BookingDate;
             FiscalYearID = header.FiscalYearID;

@@ -665,8 +665,9 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HREmployee.BusinessEntities
               row.Position = this.Position;
               row.JobTitle = this.JobTitle;
               row.Note = this.Note;
-              row.EmploymentStartDate = EmploymentStartDate;
-              row.EmploymentEndDate = EmploymentEndDate;
+              // A missing date was loaded as DateTime.MinValue, which SQL Server's datetime refuses.
+              row.EmploymentStartDate = EmploymentStartDate == DateTime.MinValue ? (DateTime?)null : EmploymentStartDate;
+              row.EmploymentEndDate = EmploymentEndDate == DateTime.MinValue ? (DateTime?)null : EmploymentEndDate;
               row.StatusID = StatusID;
               row.EditedBy = EditedBy;
               row.EditedOn = DateTime.Now;

@@ -403,7 +403,9 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
                 // A row without a status gets the initial workflow status of this entity.
                 this.StatusID = product.StatusID ?? Framework.Helper.Workflows.WorkflowStatus.GetInitialStatus(EntityName).StatusID;
                 this.CreatedBy = product.CreatedBy;
+                this.CreatedOn = product.CreatedOn;
                 this.EditedBy = product.EditedBy;
+                this.EditedOn = product.EditedOn;
                 // Keeps the row version read here. InsertAndUpdate writes only while the stored
                 // TStamp still equals it.
                 this.Timestamp = product.TStamp;
@@ -560,6 +562,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
                                     prod.StatusID = this.StatusID;
                                     prod.EditedBy = User.Current.UserID;
                                     prod.EditedOn = DateTime.Now;
+                                    SaveChangeLog(ProductID);
                                 }
                                 else
                                 {
