@@ -231,9 +231,9 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
         public List<int?> UserGroupIds { get; set; }
         public List<string> Activelist { get; set; }
         /// <summary>
-        /// This class never assigns it. The caller must set it before save, close or delete run.
-        /// Otherwise the Contains or Remove call throws, and the handler's catch logs the
-        /// exception.
+        /// This class never assigns it. Save leaves it alone while it is null; the caller must set
+        /// it before delete runs, otherwise the Remove call throws and the handler's catch logs
+        /// the exception.
         /// </summary>
         public ObservableCollection<BE.UserGroup> ParentList { get; set; }
 
@@ -356,13 +356,8 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
                 // This is called before saving, so the focused control is handled by the view
                 // before the model is written.
                 View.UpdateFocusedControl();
-                // The model is added only when it isn't already in the list. Saving an existing
-                // group again therefore doesn't create a duplicate row in the parent list.
-                if (this.Save())
-                    if (ParentList.Contains(Model) == false)
-                    {
-                        ParentList.Add(Model);
-                    }
+                // Save adds a new group to the parent list.
+                this.Save();
                 // This runs whatever Save returned, so the messages from this attempt and the
                 // reloaded rights always reach the view.
                 RefreshView();
@@ -465,12 +460,6 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
                 View.UpdateFocusedControl();
                 if (this.Save())
                 {
-                    
-                    if (ParentList.Contains(Model) == false)
-                    {
-                        ParentList.Add(Model);
-                    }
-
                     // The dialog closes only when Save returns true, so otherwise it stays open
                     // and shows the messages.
                     View.Close();
@@ -671,7 +660,8 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
                 MessageStack.AddRange(Model.InsertAndUpdate(true));
                 if (MessageStack.StatusMessage.MessageStatus < P2ValidationStatus.Red)
                 {
-                    // A new group saved from the close prompt joins the list here too.
+                    // The model is added only when it isn't already in the list, so saving an
+                    // existing group again doesn't create a duplicate row.
                     if (ParentList != null && !ParentList.Contains(Model))
                         ParentList.Add(Model);
                     return true;

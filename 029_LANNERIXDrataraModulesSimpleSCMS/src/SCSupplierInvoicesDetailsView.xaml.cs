@@ -152,7 +152,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
             if (Model.Model.BookingDate.HasValue) BookingDate.Text = Model.Model.BookingDate.Value.ToShortDateString();
             BookingDate.SelectedDate = Model.Model.BookingDate;
             SupplierNameCur.GetBindingExpression(TextBox.TextProperty).UpdateSource();
-            SCSupplierInvoiceHeaderID.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
+            SCSupplierInvoiceHeaderID.GetBindingExpression(TextBox.TextProperty).UpdateSource();
         }
 
         /// <summary>

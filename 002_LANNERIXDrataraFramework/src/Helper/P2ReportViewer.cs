@@ -13,10 +13,9 @@ namespace LANNERIX.Dratara.Framework.Helper
     /// </summary>
     public class P2ReportViewer : Window
     {
-        private readonly ReportViewer viewer = new ReportViewer();
-
         public P2ReportViewer(string rdlcPath, SortedList dataSources, string title)
         {
+            var viewer = new ReportViewer();
             viewer.ProcessingMode = ProcessingMode.Local;
             viewer.LocalReport.ReportPath = rdlcPath;
             // A data source takes a list: a single object is handed in as a one-item list.
