@@ -42,7 +42,8 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport.DAL
                 // Assumes each item at this level already has a generated TreeViewItem container,
                 // since the result is dereferenced below.
                 var parentContainer = (TreeViewItem) parentItemContainerGenerator.ContainerFromItem(c);
-                var containerThatMightContainItem = new TreeViewItem();
+                var containerThatMightContainItem = (TreeViewItem) parentContainer
+                    .ItemContainerGenerator.ContainerFromItem(item);
                 if (parentContainer.ItemContainerGenerator.Status != GeneratorStatus.ContainersGenerated)
                 {
                     EventHandler containersGenerated = null;
@@ -75,8 +76,8 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport.DAL
         /// <returns></returns>
         public static object ItemFromContainer(this TreeView treeView, TreeViewItem container)
         {
-            var item2 = (TreeViewItem) treeView.ItemContainerGenerator.ItemFromContainer(container);
-            if (item2 != null)
+            var item2 = treeView.ItemContainerGenerator.ItemFromContainer(container);
+            if (item2 != DependencyProperty.UnsetValue)
                 return item2;
             return ItemFromContainer(treeView.ItemContainerGenerator, treeView.Items, container);
 
@@ -95,11 +96,11 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport.DAL
                 // As with the forward search, every item at this level must already have a
                 // realized container.
                 var parentContainer = (TreeViewItem) parentItemContainerGenerator.ContainerFromItem(item2);
-                var item = (TreeViewItem) parentContainer.ItemContainerGenerator.ItemFromContainer(container);
-                if (item != null)
+                var item = parentContainer.ItemContainerGenerator.ItemFromContainer(container);
+                if (item != DependencyProperty.UnsetValue)
                     return item;
                 var returnItem = ItemFromContainer(parentContainer.ItemContainerGenerator,
-                    parentContainer.Items, container) as TreeViewItem;
+                    parentContainer.Items, container);
                 if (returnItem != null)
                     return returnItem;
             }
