@@ -77,7 +77,8 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport
         public Form1()
         {
             InitializeComponent();
-            reportViewer1.LocalReport.EnableHyperlinks = true;
+            if (reportViewer1 != null)
+                reportViewer1.LocalReport.EnableHyperlinks = true;
         }
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -169,6 +170,7 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport
             {
                 case "01 Chart of Accounts":
                     RunReport01();
+                    if (this.FiscalYearComboBox.SelectedValue == null) break;
                     ReportParameter[] reportParameters = new ReportParameter[1];
                     // Unlike the other reports, this parameter carries the fiscal year id as text,
                     // not the displayed name.
@@ -480,6 +482,7 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport
             int fiscalYearId = Convert.ToInt32(FiscalYearComboBox.SelectedValue);
             // The account number is the FiAccountNo value of accountNoComboBox, whose list is
             // filled by the account-name lookup.
+            if (accountNoComboBox.SelectedValue == null) return;
             string accNo = accountNoComboBox.SelectedValue.ToString();
             DateTime dateStart = DateStartTexBox.Value.Date;
             DateTime dateEnd = DateEndTexBox.Value.Date;
@@ -564,6 +567,7 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport
 
             int fiscalYearId = Convert.ToInt32(FiscalYearComboBox.SelectedValue.ToString());            
             int EnterpriseWorkflowStatusId = Convert.ToInt32(transactionStatusCombobox.SelectedValue);
+            if (accountNoComboBox.SelectedValue == null) return;
             string accountNoString = accountNoComboBox.SelectedValue.ToString();
             // These values keep the picker's time of day, unlike the .Date values
             // RunReport05AccountRange passes.
@@ -1400,13 +1404,11 @@ namespace LANNERIX.Dratara.Modules.Framework.LocalDrataraReport
             LocalReport localReport = (LocalReport)e.Report;
 
             // The drill-through target is a separate LocalReport, so it gets its own data source
-            // entry. That entry is the form's first binding source and report data source, pointed
+            // entry. That entry is a new binding source and report data source, pointed
             // at DataTable8.
-            dsXBindingSource.DataMember = "DataTable8";
-            dsXBindingSource.DataSource = this.P2DrataraDataSet;
-            this.reportDataSourceQX.Name = "DataTable8";
-            this.reportDataSourceQX.Value = this.dsXBindingSource;
-            localReport.DataSources.Add(this.reportDataSourceQX);
+            BindingSource drillBindingSource = new BindingSource(this.P2DrataraDataSet, "DataTable8");
+            ReportDataSource drillDataSource = new ReportDataSource("DataTable8", drillBindingSource);
+            localReport.DataSources.Add(drillDataSource);
 
             int statusOpen = Convert.ToInt16(StatusOpenCheckBox.Checked);
             int statusBooked = Convert.ToInt16(StatusBookedCheckBox.Checked);
