@@ -316,7 +316,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
         {
             if (tables.Count == 0) return;
 
-            Server server = new Server(ServerName);
+            Server server = CreateServer();
             if (server.Databases[DBName] == null) throw new InvalidOperationException("Database does not exists on the server. Can not continue import module operations");
 
             Database dataBase = server.Databases[DBName];
@@ -466,6 +466,22 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
         {
             return dataBase.Tables[tableName] == null ? false : true;
 
+        }
+
+        /// <summary>
+        /// Creates the server object using the credentials from the connection string when provided
+        /// </summary>
+        /// <returns>Server object</returns>
+        private Server CreateServer()
+        {
+            Server server = new Server(ServerName);
+            if (!String.IsNullOrEmpty(Uid))
+            {
+                server.ConnectionContext.LoginSecure = false;
+                server.ConnectionContext.Login = Uid;
+                server.ConnectionContext.Password = Pwd;
+            }
+            return server;
         }
 
         /// <summary>
@@ -857,7 +873,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
         {
             if (tables.Count == 0) return;
 
-            Server server = new Server(ServerName);
+            Server server = CreateServer();
             if (server.Databases[DBName] == null) throw new InvalidOperationException("Database does not exists on the server. Can not continue import module operations");
 
             Database dataBase = server.Databases[DBName];
@@ -1016,7 +1032,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
             if (viewDictionary.Count == 0) return;
 
             // declare server object
-            Server server = new Server(ServerName);
+            Server server = CreateServer();
             if (server.Databases[DBName] == null) throw new InvalidOperationException("Database does not exists on the server. Can not continue import module operations");
 
             //get the actual database on which operation needs to be taken
@@ -1136,7 +1152,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
             if (storedProcDictionary.Count == 0) return;
 
             // declare server object
-            Server server = new Server(ServerName);
+            Server server = CreateServer();
             if (server.Databases[DBName] == null) throw new InvalidOperationException("Database does not exists on the server. Can not continue import module operations");
 
             //get the actual database on which operation needs to be taken
@@ -1285,7 +1301,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
             if (functionDictionary.Count == 0) return;
 
             // declare server object
-            Server server = new Server(ServerName);
+            Server server = CreateServer();
             if (server.Databases[DBName] == null) throw new InvalidOperationException("Database does not exists on the server. Can not continue import module operations");
 
             //get the actual database on which operation needs to be taken
@@ -1440,14 +1456,15 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
                         {
                             if (!rows.Current.HasChildren) continue;
 
-                            rows.Current.MoveToFirstChild();
+                            XPathNavigator rowNav = rows.Current.Clone();
+                            rowNav.MoveToFirstChild();
 
-                            if (!rows.Current.HasChildren) continue;
+                            if (!rowNav.HasChildren) continue;
 
                             UpdateStatement updateStatement = new UpdateStatement();
 
                             // process set section
-                            XPathNodeIterator setData = rows.Current.SelectChildren(XPathNodeType.All);
+                            XPathNodeIterator setData = rowNav.SelectChildren(XPathNodeType.All);
 
                             if (setData.Count > 0)
                             {
@@ -1464,11 +1481,11 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
                             }
 
                             // process where section
-                            rows.Current.MoveToNext();
+                            rowNav.MoveToNext();
 
-                            if (!rows.Current.HasChildren) continue;
+                            if (!rowNav.HasChildren) continue;
 
-                            XPathNodeIterator whereData = rows.Current.SelectChildren(XPathNodeType.All);
+                            XPathNodeIterator whereData = rowNav.SelectChildren(XPathNodeType.All);
 
                             if (whereData.Count > 0)
                             {
@@ -1507,7 +1524,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
             if (rowCollection.Count == 0) return;
 
             // declare server object
-            Server server = new Server(ServerName);
+            Server server = CreateServer();
             if (server.Databases[DBName] == null) throw new InvalidOperationException("Database does not exists on the server. Can not continue import module operations");
 
             //get the actual database on which operation needs to be taken
@@ -1577,7 +1594,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager.BusinessEntities
             if (updateStatements.Count == 0) return;
 
             // declare server object
-            Server server = new Server(ServerName);
+            Server server = CreateServer();
             if (server.Databases[DBName] == null) throw new InvalidOperationException("Database does not exists on the server. Can not continue import module operations");
 
             //get the actual database on which operation needs to be taken
