@@ -196,9 +196,8 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
 
         private void CloseBtn_Click(object sender, RoutedEventArgs e)
         {
-            bool closingConfirmation = AskSave();
-            if (closingConfirmation == true)
-                Close();
+            // Window_Closing asks to save.
+            Close();
         }
 
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
