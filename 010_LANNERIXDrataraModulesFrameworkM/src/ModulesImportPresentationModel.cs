@@ -276,18 +276,18 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
         }
 
         /// <summary>
-        /// Unpacks the package into a fixed Dratara folder under the user's temp path and fills the
-        /// import list from it. Files already in that folder are overwritten without asking.
+        /// Unpacks the package into a new folder under the Dratara folder in the user's temp path and
+        /// fills the import list from it. Files from earlier packages are not included.
         /// </summary>
         private void PrepareImportListFromZipFile()
         {
             using (ZipFile zip2 = ZipFile.Read(this.ZipFileName))
             {
                 string tmp = Path.GetTempPath();
-                this.TempFolderForDratara = Path.Combine(tmp, "Dratara");
+                this.TempFolderForDratara = Path.Combine(Path.Combine(tmp, "Dratara"), Path.GetRandomFileName());
                 // This is stored statically as well, so ModulesImport can find the extracted
                 // files.
-                ModulesImport.TempFolderForDratara = Path.Combine(tmp, "Dratara");
+                ModulesImport.TempFolderForDratara = this.TempFolderForDratara;
                 try
                 {
                     Directory.CreateDirectory(this.TempFolderForDratara);
@@ -298,6 +298,13 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
                     // the zip.
                     ExceptionLabelText = "There is no sufficient right on local temp folder";
                     return;
+                }
+                string rootPath = Path.GetFullPath(this.TempFolderForDratara) + Path.DirectorySeparatorChar;
+                foreach (ZipEntry entry in zip2)
+                {
+                    string targetPath = Path.GetFullPath(Path.Combine(this.TempFolderForDratara, entry.FileName));
+                    if (!targetPath.StartsWith(rootPath, StringComparison.OrdinalIgnoreCase))
+                        return;
                 }
                 zip2.ExtractAll(this.TempFolderForDratara, ExtractExistingFileAction.OverwriteSilently);
                 DirectoryInfo folder = new DirectoryInfo(this.TempFolderForDratara);
