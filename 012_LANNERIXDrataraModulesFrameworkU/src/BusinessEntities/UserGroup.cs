@@ -387,10 +387,12 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup.BusinessEntities
                 }
               }
             }
-            // The reload picks up the new TStamp and editor fields for the next save. It also runs
-            // after a refused save, so for an existing group the in-memory values are replaced by
-            // the stored ones.
-            FillMyObject();
+            // The reload picks up the new TStamp and editor fields for the next save. It runs only
+            // after a successful save, so a refused save keeps the in-memory values.
+            if (msg.StatusMessage.MessageStatus != P2ValidationStatus.Red)
+            {
+              FillMyObject();
+            }
           }
         }
         catch (Exception ex)
