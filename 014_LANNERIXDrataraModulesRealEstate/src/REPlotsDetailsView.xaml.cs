@@ -69,9 +69,8 @@ namespace LANNERIX.Dratara.Modules.RealEstate.REPlot
 
         private void CloseBtn_Click(object sender, RoutedEventArgs e)
         {
-            bool save = AskSave();
-            if (save)
-                Close();
+            // Window_Closing asks to save.
+            Close();
         }
 
         private void PrintBtn_Click(object sender, RoutedEventArgs e)
