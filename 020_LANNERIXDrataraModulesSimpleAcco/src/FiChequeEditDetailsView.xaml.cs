@@ -65,8 +65,8 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
         }
         private void CloseBtn_Click(object sender, RoutedEventArgs e)
         {
-            bool aaa = AskSave();
-            if (aaa) this.Close();
+            // Window_Closing asks to save.
+            this.Close();
         }
         private void PrintBtn_Click(object sender, RoutedEventArgs e)
         {
@@ -161,8 +161,8 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
         private void checked_Checked(object sender, RoutedEventArgs e)
         {
             decimal DebitSum = 0;
-            // The selected row is flagged directly, in addition to the checkbox binding.
-            var item = FiChequeFiTransactionItemDebitList.SelectedItem;
+            // The row whose checkbox raised the event is flagged directly, in addition to the checkbox binding.
+            var item = ((FrameworkElement)sender).DataContext;
             if (item != null)
             {
                 ((FiTransactionItem)(item)).FiTransactionItemAdd = true;
@@ -181,7 +181,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
         private void checked_Unchecked(object sender, RoutedEventArgs e)
         {
             decimal DebitSum = 0;
-            var item = FiChequeFiTransactionItemDebitList.SelectedItem;
+            var item = ((FrameworkElement)sender).DataContext;
             if(item != null){
                 ((FiTransactionItem)(item)).FiTransactionItemAdd = false;
             }
@@ -201,7 +201,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
         private void creditcheck_Checked(object sender, RoutedEventArgs e)
         {
             decimal CreditSum = 0;
-            var item = FiChequeFiTransactionItemCreditList.SelectedItem;
+            var item = ((FrameworkElement)sender).DataContext;
             if (item != null)
             {
                 ((FiTransactionItem)(item)).FiTransactionItemAdd = true;
@@ -219,7 +219,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
         private void creditcheck_Unchecked(object sender, RoutedEventArgs e)
         {
             decimal CreditSum = 0;
-            var item = FiChequeFiTransactionItemCreditList.SelectedItem;
+            var item = ((FrameworkElement)sender).DataContext;
             if (item != null)
             {
                 ((FiTransactionItem)(item)).FiTransactionItemAdd = false;
