@@ -33,6 +33,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
         /// stays -1.
         /// </summary>
         private int _ChequeID = -1;
+        private List<FiCheque> _allCheques;
         #endregion
         #region Constructors
         public FiTransactionFindFiChequePresentationModel(IFiChequeFindView view,IUnityContainer container, IRegionManager regionManager, List<FiCheque> fichquesList,int fiscalYearID)
@@ -41,6 +42,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
             // A new list is built, so the caller's list is left unchanged. Cheques of other fiscal
             // years are never shown in this dialog.
             this.fichquesList = fichquesList.Where(c => c.FiscalYearID == FiscalYearID).Select(c => c).ToList();
+            _allCheques = this.fichquesList;
             View = view;
             FiChequeFindCommand = new DelegateCommand<object>(this.OnFiAccountFindExecute, this.OnFiAccountFindCanExecute);
             FiChequeSelectCommand = new DelegateCommand<object>(this.OnFiAccountSelectExecute, this.OnFiAccountSelectCanExecute);
@@ -154,15 +156,15 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
                
                 // Rows with no cheque number or bank are dropped first, because the filter below
                 // calls ChequeNo.Value and Bank.ToLower().
-                List<FiCheque> biggerList = fichquesList.Where(c => c.ChequeNo != null && c.Bank!=null).Select(c => c).ToList() ; 
+                List<FiCheque> biggerList = _allCheques.Where(c => c.ChequeNo != null && c.Bank!=null).Select(c => c).ToList() ; 
                     
                 
 
 
                 // Case-insensitive substring match on the bank or the cheque number. For example,
                 // "12" keeps cheque 3120 and any bank whose name contains "12". Empty text keeps
-                // every row. The result replaces fichquesList, so each search narrows the previous
-                // result, and rows removed here do not come back in this instance.
+                // every row. The result replaces fichquesList; each search starts again from the
+                // full list of this fiscal year's cheques.
                 fichquesList = biggerList.Where(c => (c.Bank.ToLower().Contains(FiChequeNoOrBankName.ToLower())) || (c.ChequeNo.Value.ToString().ToLower().Contains(FiChequeNoOrBankName.ToLower()) && c.ChequeNo!=null && c.Bank !=null) ).Select(c => c).ToList();
 
 
