@@ -409,7 +409,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll.BusinessEntities
       this.OnPropertyChanged("FirstNameAr");
       this.OnPropertyChanged("MiddleNameAr");
       this.OnPropertyChanged("LastNameAr");
-      this.OnPropertyChanged("InsuranceNo");
+      this.OnPropertyChanged("EmployeeNo");
       this.OnPropertyChanged("Street");
       this.OnPropertyChanged("ZIPCode");
       this.OnPropertyChanged("EMail");
