@@ -66,8 +66,8 @@ namespace LANNERIX.Dratara.Modules.Altatec.CCPatient
 
     private void CloseBtn_Click(object sender, RoutedEventArgs e)
     {
-      bool AskSaveStatus = AskSave();
-      if (AskSaveStatus) Close();
+      // Window_Closing asks to save.
+      Close();
     }
 
     private void PrintBtn_Click(object sender, RoutedEventArgs e)

@@ -46,8 +46,8 @@ namespace LANNERIX.Dratara.Modules.Framework.User
 
     private void CloseBtn_Click(object sender, RoutedEventArgs e)
     {
-      Boolean Result = AskSave();
-      if (Result) Close();
+      // Window_Closing asks to save.
+      Close();
     }
 
     private void PrintBtn_Click(object sender, RoutedEventArgs e) { }

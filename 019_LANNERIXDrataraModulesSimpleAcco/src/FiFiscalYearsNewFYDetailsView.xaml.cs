@@ -107,10 +107,8 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear{
         /// Close and ask if changes need to be saved
         /// </summary>
         private void CloseBtn_Click(object sender, RoutedEventArgs e){
-            // Close raises Closing, which runs AskSave again.
-            var close = AskSave();
-            if (close)
-                Close();
+            // Window_Closing asks to save.
+            Close();
         }
 
         public void Close(bool dialogResult){

@@ -139,9 +139,8 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CRContact
 
         private void CloseBtn_Click(object sender, RoutedEventArgs e)
         {
-            bool askSaveResult = AskSave();
-            if (askSaveResult)
-                Close();
+            // Window_Closing asks to save.
+            Close();
         }
 
         private void PrintBtn_Click(object sender, RoutedEventArgs e)

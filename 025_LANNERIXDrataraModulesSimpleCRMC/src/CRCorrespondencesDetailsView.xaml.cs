@@ -93,8 +93,8 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CRCorrespondence
         /// </summary>
         private void CloseBtn_Click(object sender, RoutedEventArgs e)
         {
-            bool boSaved = AskSave();
-            if (Boolean.Parse(boSaved.ToString())) Close();
+            // Window_Closing asks to save.
+            Close();
         }
 
 

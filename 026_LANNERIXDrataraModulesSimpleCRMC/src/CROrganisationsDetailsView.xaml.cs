@@ -95,8 +95,8 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation
         /// </summary>
         private void CloseBtn_Click(object sender, RoutedEventArgs e)
         {
-            bool boSaved = AskSave();
-            if (Boolean.Parse(boSaved.ToString())) Close();
+            // Window_Closing asks to save.
+            Close();
         }
 
 
