@@ -129,10 +129,10 @@ namespace LANNERIX.Dratara.Modules.Framework.HistoryTracker
         {
             try
             {
-                BusinessEntities.HistoryTracker blah = new BusinessEntities.HistoryTracker();
+                BusinessEntities.HistoryTracker historyTracker = new BusinessEntities.HistoryTracker();
 
-                AddHistoryTrackerEvent svtsEvent = this._eventAggregator.GetEvent<AddHistoryTrackerEvent>();
-                svtsEvent.Publish(blah);
+                AddHistoryTrackerEvent addHistoryTrackerEvent = this._eventAggregator.GetEvent<AddHistoryTrackerEvent>();
+                addHistoryTrackerEvent.Publish(historyTracker);
             }
             catch (Exception ex)
             {
@@ -146,10 +146,10 @@ namespace LANNERIX.Dratara.Modules.Framework.HistoryTracker
             // subscribers read Model as it stands right now.
             this.View.UpdateFocusedControl();
 
-            FindHistoryTrackerEvent svtsEvent = this._eventAggregator.GetEvent<FindHistoryTrackerEvent>();
+            FindHistoryTrackerEvent findHistoryTrackerEvent = this._eventAggregator.GetEvent<FindHistoryTrackerEvent>();
             // Publishes the same Model instance every time, not a copy. Later edits in the panel
             // change the object subscribers received.
-            svtsEvent.Publish(this.Model);
+            findHistoryTrackerEvent.Publish(this.Model);
         }
 
         /// <summary>

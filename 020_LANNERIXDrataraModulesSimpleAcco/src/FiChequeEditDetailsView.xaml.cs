@@ -92,12 +92,12 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
                 System.Windows.MessageBoxOptions options = System.Windows.MessageBoxOptions.None;
                 // Right-to-left layouts get right-to-left reading in the message box as well.
                 if (this.FlowDirection == System.Windows.FlowDirection.RightToLeft) options = MessageBoxOptions.RtlReading;
-                MessageBoxResult aaa = System.Windows.MessageBox.Show(P2Translator.GetResource("fiChequeNotSaved"),
+                MessageBoxResult result = System.Windows.MessageBox.Show(P2Translator.GetResource("fiChequeNotSaved"),
                                                                   P2Translator.GetResource("ChequeNotSavedCaption"),
                                                                   MessageBoxButton.YesNoCancel,
                                                                   MessageBoxImage.Exclamation,
                                                                   MessageBoxResult.Cancel, options);
-                switch (aaa)
+                switch (result)
                 {
                     case MessageBoxResult.Cancel:
                         break;
@@ -126,12 +126,12 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
         {
             System.Windows.MessageBoxOptions options = System.Windows.MessageBoxOptions.None;
             if (this.FlowDirection == System.Windows.FlowDirection.RightToLeft) options = MessageBoxOptions.RtlReading;
-            MessageBoxResult aaa = System.Windows.MessageBox.Show(MessageText,
+            MessageBoxResult result = System.Windows.MessageBox.Show(MessageText,
                                                                   CaptionText,
                                                                   MessageBoxButton.YesNo,
                                                                   MessageBoxImage.Exclamation,
                                                                   MessageBoxResult.Cancel, options);
-            switch (aaa)
+            switch (result)
             {
                 case MessageBoxResult.Cancel:
                     break;
