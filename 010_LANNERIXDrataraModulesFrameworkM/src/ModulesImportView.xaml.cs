@@ -96,8 +96,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
 		#region Close
 		private void CloseBtn_Click(object sender, RoutedEventArgs e)
 		{
-			bool toBeClosed = true;
-			if (toBeClosed) Close();
+			Close();
 		}
 
 		private void Window_Closing(object sender, CancelEventArgs e)
@@ -108,9 +107,7 @@ namespace LANNERIX.Dratara.Modules.Framework.ModuleManager
 
 		public bool AskSave()
 		{
-			bool answer = true;
-
-			return answer;
+			return true;
 		}
 
 		#endregion
