@@ -23,7 +23,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear
             this.StatusID.ItemsSource = WorkflowStatus.GetStatusListForObject("FiFiscalYear");
             // The default status is set after ItemsSource so the value can be matched against an
             // item already in the list.
-            this.StatusID.SelectedValue = 173102;
+            this.StatusID.SelectedValue = BusinessEntities.FiFiscalYear.StatusOpen;
         }
 
         public event EventHandler<DataEventArgs<LANNERIX.Dratara.Modules.SimpleAccounting.FiFiscalYear.BusinessEntities.FiFiscalYear>> FiFiscalYearFind = delegate { };

@@ -32,10 +32,10 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Services
 
                 using(FiAccountDataModelDataContext fiAccountDataContext = new FiAccountDataModelDataContext(connectionString))
                 {
-                    // Only accounts with status 1002 that are marked chargeable are returned.
+                    // Only active accounts that are marked chargeable are returned.
                     var fiAccounts =
                         fiAccountDataContext.FiAccount
-                        .Where(acc => acc.StatusID == 1002
+                        .Where(acc => acc.StatusID == BusinessEntities.FiAccount.ActiveStatusID
                                       && acc.Chargeable == true);
 
                     // AsEnumerable moves the projection to memory, because the FiAccount(acc)
