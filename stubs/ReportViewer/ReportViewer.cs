@@ -34,7 +34,7 @@ namespace Microsoft.Reporting.WinForms
         public object Value { get; set; }
     }
 
-    // 009's LCReport holds a list of these and sets none.
+    // LocalDrataraReport's LCReport holds a list of these and sets none.
     public class ReportParameter
     {
     }
