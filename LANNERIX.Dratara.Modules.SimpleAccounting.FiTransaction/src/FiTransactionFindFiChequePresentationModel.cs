@@ -44,10 +44,10 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
             this.fichquesList = fichquesList.Where(c => c.FiscalYearID == FiscalYearID).Select(c => c).ToList();
             _allCheques = this.fichquesList;
             View = view;
-            FiChequeFindCommand = new DelegateCommand<object>(this.OnFiAccountFindExecute, this.OnFiAccountFindCanExecute);
-            FiChequeSelectCommand = new DelegateCommand<object>(this.OnFiAccountSelectExecute, this.OnFiAccountSelectCanExecute);
-            FiChequeCloseCommand = new DelegateCommand<object>(this.OnFiAccountCloseExecute, this.OnFiAccountCloseCanExecute);
-            FiChequeRefreshCommand = new DelegateCommand<object>(this.OnFiAccountRefreshExecute, this.OnFiAccountRefreshCanExecute);
+            FiChequeFindCommand = new DelegateCommand<object>(this.OnFiChequeFindExecute, this.OnFiChequeFindCanExecute);
+            FiChequeSelectCommand = new DelegateCommand<object>(this.OnFiChequeSelectExecute, this.OnFiChequeSelectCanExecute);
+            FiChequeCloseCommand = new DelegateCommand<object>(this.OnFiChequeCloseExecute, this.OnFiChequeCloseCanExecute);
+            FiChequeRefreshCommand = new DelegateCommand<object>(this.OnFiChequeRefreshExecute, this.OnFiChequeRefreshCanExecute);
             View.Model = this;
            
         }
@@ -127,7 +127,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
         public DelegateCommand<object> FiChequeRefreshCommand { get; set; }
         #endregion
         #region Commands
-        private void OnFiAccountSelectExecute(object sourceAccount)
+        private void OnFiChequeSelectExecute(object sourceAccount)
         {
             if (View.SelectedItem != null)
             {
@@ -138,11 +138,11 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
                 View.Close(true);
             }
         }
-        private bool OnFiAccountSelectCanExecute(object sourceAccount)
+        private bool OnFiChequeSelectCanExecute(object sourceAccount)
         {
             return true;
         }
-        private void OnFiAccountFindExecute(object sourceAccount)
+        private void OnFiChequeFindExecute(object sourceAccount)
         {
             try
             {
@@ -183,19 +183,19 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
         }
 
 
-        private bool OnFiAccountFindCanExecute(object sourceAccount)
+        private bool OnFiChequeFindCanExecute(object sourceAccount)
         {
             return true;
         }
-        private void OnFiAccountCloseExecute(object sourceAccount)
+        private void OnFiChequeCloseExecute(object sourceAccount)
         {
             this.View.Close(false);
         }
-        private bool OnFiAccountCloseCanExecute(object sourceAccount)
+        private bool OnFiChequeCloseCanExecute(object sourceAccount)
         {
             return true;
         }
-        private void OnFiAccountRefreshExecute(object sourceAccount)
+        private void OnFiChequeRefreshExecute(object sourceAccount)
         {
             try
             {
@@ -206,7 +206,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiTransaction
                 P2ExceptionHandler.LogException(ex, string.Format("{0}.{1}", GetType().Name, MethodBase.GetCurrentMethod().Name));
             }
         }
-        private bool OnFiAccountRefreshCanExecute(object sourceAccount)
+        private bool OnFiChequeRefreshCanExecute(object sourceAccount)
         {
             return true;
         }

@@ -30,9 +30,9 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll
     public class HRPayrollFindHRPayrollCodePresentationModel : INotifyPropertyChanged
     {
         public List<HRPayrollCode.BusinessEntities.HRPayrollCode> AvailablePayrollCodes;
-        public IEnumerable<HRPayrollCode.BusinessEntities.HRPayrollCode> FilteredAccounts;
+        public IEnumerable<HRPayrollCode.BusinessEntities.HRPayrollCode> FilteredPayrollCodes;
 
-        private string _fiAccountNameOrNo = "";
+        private string _hrPayrollCodeNameOrNo = "";
         private int _payrollCodeID = -1;
 
         public IHRPayrollService Service;
@@ -50,11 +50,11 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll
             List<HRPayrollCode.BusinessEntities.HRPayrollCode> hrPayrollCodes,
             IUnityContainer container, IRegionManager regionManager)
         {
-            // AvailablePayrollCodes and FilteredAccounts both start as the very list passed in.
+            // AvailablePayrollCodes and FilteredPayrollCodes both start as the very list passed in.
             // Refresh clears and refills that same instance, so the caller's list changes too.
             AvailablePayrollCodes = hrPayrollCodes;
 
-            FilteredAccounts = hrPayrollCodes;
+            FilteredPayrollCodes = hrPayrollCodes;
 
             View = view;
 
@@ -74,12 +74,12 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll
 
         public string HRPayrollCodeNameOrNo
         {
-            get { return _fiAccountNameOrNo; }
+            get { return _hrPayrollCodeNameOrNo; }
             set
             {
-                if (_fiAccountNameOrNo != value)
+                if (_hrPayrollCodeNameOrNo != value)
                 {
-                    _fiAccountNameOrNo = value;
+                    _hrPayrollCodeNameOrNo = value;
                     OnPropertyChanged("PayrollCodeNo");
                 }
             }
@@ -135,17 +135,17 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll
 
                 // Matches a case-insensitive substring on number or name. A null name only fails
                 // the name test, and an empty search text matches every code. The query is
-                // deferred, so it runs whenever the view enumerates FilteredAccounts, against the
+                // deferred, so it runs whenever the view enumerates FilteredPayrollCodes, against the
                 // list as it is then.
-                FilteredAccounts = AvailablePayrollCodes.Where(a => a.PayrollCodeNo.ToLower().Contains(HRPayrollCodeNameOrNo.ToLower()) || (a.PayrollCodeNameCur == null ? false : a.PayrollCodeNameCur.ToLower().Contains(HRPayrollCodeNameOrNo.ToLower())));
+                FilteredPayrollCodes = AvailablePayrollCodes.Where(a => a.PayrollCodeNo.ToLower().Contains(HRPayrollCodeNameOrNo.ToLower()) || (a.PayrollCodeNameCur == null ? false : a.PayrollCodeNameCur.ToLower().Contains(HRPayrollCodeNameOrNo.ToLower())));
                 
-                // FilteredAccounts raises no change notification, so the model is handed to the
+                // FilteredPayrollCodes raises no change notification, so the model is handed to the
                 // view again to show the new result.
                 View.Model = this;
             }
             catch (Exception ex)
             {
-                // Errors are only logged, and FilteredAccounts keeps its previous value.
+                // Errors are only logged, and FilteredPayrollCodes keeps its previous value.
                 P2ExceptionHandler.LogException(ex, string.Format("{0}.{1}", this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().Name));
             }
         }
@@ -177,7 +177,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll
                 AvailablePayrollCodes.Clear();
                 // Only codes with StatusID 5002 are kept.
                 AvailablePayrollCodes.AddRange(Service.RetrieveHRPayrollCodes(model).Where(a => a.StatusID == 5002).ToList<HRPayrollCode.BusinessEntities.HRPayrollCode>());
-                FilteredAccounts = AvailablePayrollCodes;
+                FilteredPayrollCodes = AvailablePayrollCodes;
 
                 View.Model = this;
             }

@@ -8,7 +8,7 @@ using LANNERIX.Dratara.Framework.Helper;
 namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll
 {
     /// <summary>
-    /// Code picker. FilteredAccounts is a field of the model, so the list is set in code each
+    /// Code picker. FilteredPayrollCodes is a field of the model, so the list is set in code each
     /// time the model is handed in.
     /// </summary>
     public partial class HRPayrollFindPayrollCodeView : Window, IHRPayrollFindPayrollCodeView
@@ -24,7 +24,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.HRPayroll
             set
             {
                 DataContext = value;
-                PayrollCodeList.ItemsSource = value == null ? null : value.FilteredAccounts;
+                PayrollCodeList.ItemsSource = value == null ? null : value.FilteredPayrollCodes;
             }
         }
 

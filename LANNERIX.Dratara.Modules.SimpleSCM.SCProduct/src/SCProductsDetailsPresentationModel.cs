@@ -253,7 +253,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct
       /// <summary>
       /// Holds the VAT category list despite its name.
       /// </summary>
-      public List<BusinessEntities.VATCategory> Countries { get; set; }
+      public List<BusinessEntities.VATCategory> VATCategories { get; set; }
       public List<BusinessEntities.ProductUnit> ProductUnits { get; set; }
 
       #region SCProduct View , Model 
@@ -309,7 +309,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct
 
             ProductTypes = BusinessEntities.ProductType.GetList;
             ProductCategorys = BusinessEntities.ProductCategory.GetList;
-            this.Countries = BusinessEntities.VATCategory.GetList;
+            this.VATCategories = BusinessEntities.VATCategory.GetList;
             ProductUnits = BusinessEntities.ProductUnit.GetList;
 
             // Rights are looked up by module setting and view name. RefreshView reads them again.

@@ -11,7 +11,7 @@ using Product = LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities.SC
 namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
 {
     /// <summary>
-    /// Model of the product picker (as FiTransactionFindAccountPresentationModel): FilteredAccounts
+    /// Model of the product picker (as FiTransactionFindAccountPresentationModel): FilteredSCProducts
     /// is the part of AvailableSCProducts whose code or name holds SCProductNameOrNo.
     /// </summary>
     public class SCSupplierInvoiceFindSCProductPresentationModel : INotifyPropertyChanged
@@ -19,14 +19,14 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
         private string _scProductNameOrNo = "";
 
         public IList<Product> AvailableSCProducts;
-        public IEnumerable<Product> FilteredAccounts;
+        public IEnumerable<Product> FilteredSCProducts;
         public ISCSupplierInvoiceService Service;
 
         public SCSupplierInvoiceFindSCProductPresentationModel(ISCSupplierInvoiceFindSCProductView view,
             ISCSupplierInvoiceService service, IList<Product> products)
         {
             AvailableSCProducts = products;
-            FilteredAccounts = products;
+            FilteredSCProducts = products;
             Service = service;
             View = view;
             SCProductFindCommand = new DelegateCommand<object>(OnSCProductFindExecute, delegate { return true; });
@@ -61,7 +61,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
             {
                 View.UpdateFocusedControl();
                 string text = (SCProductNameOrNo ?? "").ToLower();
-                FilteredAccounts = AvailableSCProducts.Where(p => (p.ProductCode ?? "").ToLower().Contains(text)
+                FilteredSCProducts = AvailableSCProducts.Where(p => (p.ProductCode ?? "").ToLower().Contains(text)
                                                                || (p.ProductNameCur ?? "").ToLower().Contains(text)).ToList();
                 View.Model = this;
             }

@@ -25,7 +25,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
             {
                 this.DataContext = value;
                 // value must not be null because it is dereferenced here.
-                SCProductList.ItemsSource = value.FilteredAccounts;
+                SCProductList.ItemsSource = value.FilteredSCProducts;
             }
         }
 
@@ -40,7 +40,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
 
         private void FindButton_Click(object sender, RoutedEventArgs e)
         {
-            // Replaces the bound FilteredAccounts with a snapshot list. Matching is
+            // Replaces the bound FilteredSCProducts with a snapshot list. Matching is
             // case-insensitive on code or name, and empty text matches every product. ProductCode
             // and ProductNameCur must not be null.
             SCProductList.ItemsSource = Model.AvailableSCProducts.Where(

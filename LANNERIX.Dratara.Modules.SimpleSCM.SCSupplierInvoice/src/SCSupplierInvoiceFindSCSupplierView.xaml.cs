@@ -87,9 +87,9 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
             if (e.Key == Key.Return && FindButton.Command != null)
             {
                 FindButton.Command.Execute(null);
-                // FilteredAccounts raises no notification, so the grid is rebound after the
+                // FilteredSCSuppliers raises no notification, so the grid is rebound after the
                 // command has replaced it.
-                SCSupplierList.ItemsSource = Model.FilteredAccounts;
+                SCSupplierList.ItemsSource = Model.FilteredSCSuppliers;
             }
 
             if (e.Key == Key.Escape)
@@ -147,9 +147,9 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            // The initial rows come from whatever FilteredAccounts holds when the window first
+            // The initial rows come from whatever FilteredSCSuppliers holds when the window first
             // loads.
-            SCSupplierList.ItemsSource = Model.FilteredAccounts;
+            SCSupplierList.ItemsSource = Model.FilteredSCSuppliers;
         }
     }  
 }

@@ -69,7 +69,7 @@ namespace LANNERIX.Dratara.Tests
         {
             public bool? Closed;
             public SCSupplierInvoiceFindSCProductPresentationModel Model { get; set; }
-            public Product SelectedItem { get { return System.Linq.Enumerable.First(Model.FilteredAccounts); } }
+            public Product SelectedItem { get { return System.Linq.Enumerable.First(Model.FilteredSCProducts); } }
             public bool? ShowDialog() { Model.SCProductSelectCommand.Execute(null); return Closed; }
             public void Close(bool r) { Closed = r; }
             public void UpdateFocusedControl() { }
@@ -256,7 +256,7 @@ namespace LANNERIX.Dratara.Tests
             picker.SCProductNameOrNo = "n2";
             picker.SCProductFindCommand.Execute(null);
 
-            Assert.Equal("Nut", Assert.Single(picker.FilteredAccounts).ProductNameEn);
+            Assert.Equal("Nut", Assert.Single(picker.FilteredSCProducts).ProductNameEn);
         }
     }
 }

@@ -52,22 +52,22 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
         string connectionString = ConfigurationSetUp.GetEntConnectionString("Business", Properties.Settings.Default.EntityResources);
 
         #region CACHE
-        static List<VATCategory> _countries = new List<VATCategory>();
+        static List<VATCategory> _vatCategories = new List<VATCategory>();
         static Dictionary<int, VATCategory> _vatCategoryDictionary = new Dictionary<int, VATCategory>();
         static DateTime _lastCacheUpdate = DateTime.MinValue;
 
-        static void LoadCountries()
+        static void LoadVATCategories()
         {
             try
             {
                 // Reload when the cache is older than one minute or empty, so an empty table is
                 // queried again on every call.
-                if (_lastCacheUpdate < DateTime.Now.AddMinutes(-1) || _countries.Count == 0)
+                if (_lastCacheUpdate < DateTime.Now.AddMinutes(-1) || _vatCategories.Count == 0)
                 {
                     // The shared lists are cleared before reloading; if the query fails midway
                     // they stay partly filled until the next reload.
                     _vatCategoryDictionary.Clear();
-                    _countries.Clear();
+                    _vatCategories.Clear();
 
                     string connectionString = ConfigurationSetUp.GetEntConnectionString("Business", Properties.Settings.Default.EntityResources);
                     using (SCProductDataContext db = new SCProductDataContext(connectionString))
@@ -82,7 +82,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
                                 VATCategoryNameAr = row.VATCategoryNameAr, 
                                 VATPercentage = row.VATPercentage
                                 };
-                            _countries.Add(vatCategory);
+                            _vatCategories.Add(vatCategory);
                             // Dictionary.Add throws on a duplicate ID, which leaves this load
                             // incomplete and skips the timestamp update.
                             _vatCategoryDictionary.Add(vatCategory.VATCategoryID, vatCategory);
@@ -105,16 +105,16 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
         {
             get
             {
-                LoadCountries();
+                LoadVATCategories();
                 // Returns the shared static list itself, so callers see it cleared and refilled on
                 // the next reload.
-                return _countries;
+                return _vatCategories;
             }
         }
 
         public static VATCategory GetItem(int ID)
         {
-            LoadCountries();
+            LoadVATCategories();
             // Unknown IDs yield null rather than throwing.
             if (_vatCategoryDictionary.ContainsKey(ID)) return _vatCategoryDictionary[ID];
             return null;

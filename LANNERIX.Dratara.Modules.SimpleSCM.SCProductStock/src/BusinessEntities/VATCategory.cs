@@ -15,7 +15,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.BusinessEntities
     /// </summary>
     public class VATCategory
     {
-        private static List<VATCategory> _countries = new List<VATCategory>();
+        private static List<VATCategory> _vatCategories = new List<VATCategory>();
         private static Dictionary<int, VATCategory> _vatCategoryDictionary = new Dictionary<int, VATCategory>();
         private static DateTime _lastCacheUpdate = DateTime.MinValue;
         public int VATCategoryID { get; set; }
@@ -56,19 +56,19 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.BusinessEntities
             } 
         }
 
-        private static void LoadCountries()
+        private static void LoadVATCategories()
         {
             try
             {
                 // Reloads when the cache is over a minute old or empty. An empty table therefore
                 // queries on every call. For example, loaded at 0 s, a call at 59 s is served from
                 // the cache and a call at 61 s reloads.
-                if (_lastCacheUpdate < DateTime.Now.AddMinutes(-1) || _countries.Count == 0)
+                if (_lastCacheUpdate < DateTime.Now.AddMinutes(-1) || _vatCategories.Count == 0)
                 {
                     // Clears the list in place. A list already returned by GetList changes under
                     // its holder.
                     _vatCategoryDictionary.Clear();
-                    _countries.Clear();
+                    _vatCategories.Clear();
 
                     // Connect to the Entity Framework via the data base
                     string _entityConnectionString = ConfigurationSetUp.GetEntConnectionString("Business", Properties.Settings.Default.EntityResources);
@@ -88,7 +88,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.BusinessEntities
                                 VATCategoryNameDe = priL.VATCategoryNameDe,
                                 VATCategoryNameAr = priL.VATCategoryNameAr
                             };
-                            _countries.Add(_vat);
+                            _vatCategories.Add(_vat);
                             // Add throws on a duplicate ID. The catch below then leaves a partial
                             // cache with the old timestamp, so the next call loads again.
                             _vatCategoryDictionary.Add(_vat.VATCategoryID, _vat);
@@ -109,8 +109,8 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.BusinessEntities
         {
             get 
             {
-                LoadCountries();
-                return _countries;
+                LoadVATCategories();
+                return _vatCategories;
             }
         }
 
@@ -119,7 +119,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProductStock.BusinessEntities
         /// </summary>
         public static VATCategory GetItem(int ID)
         {
-            LoadCountries();
+            LoadVATCategories();
             if (_vatCategoryDictionary.ContainsKey(ID))
                 return _vatCategoryDictionary[ID];
             return null;

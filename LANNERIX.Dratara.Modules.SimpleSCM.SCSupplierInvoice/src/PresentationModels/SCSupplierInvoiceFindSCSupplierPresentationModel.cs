@@ -29,7 +29,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice.PresentationModel
         /// A plain field that raises no change notification, so the view has to reassign the grid's
         /// ItemsSource itself after every change.
         /// </summary>
-        public IEnumerable<CROrganisation> FilteredAccounts;
+        public IEnumerable<CROrganisation> FilteredSCSuppliers;
 
         public ISCSupplierInvoiceService Service;
         
@@ -70,7 +70,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice.PresentationModel
 
             // Starts as the same list instance the caller passed, so the grid first shows every
             // supplier.
-            FilteredAccounts = scSuppliers;
+            FilteredSCSuppliers = scSuppliers;
 
             View = view;
             Service = service;
@@ -111,7 +111,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice.PresentationModel
                 // Case-insensitive substring match on CROrganisation.GetList, not on SupplierList.
                 // Null names are dropped, and empty text keeps every named supplier. For example,
                 // "ac" matches "Acme" and "Pacific".
-                FilteredAccounts = CROrganisation.GetList.Where(S => S.OrganisationNameCur != null && S.OrganisationNameCur.ToLower().Contains(SCSupplierNamecur.ToLower())
+                FilteredSCSuppliers = CROrganisation.GetList.Where(S => S.OrganisationNameCur != null && S.OrganisationNameCur.ToLower().Contains(SCSupplierNamecur.ToLower())
                                                         )
                                         .Select(c => c)
                                         .ToList();
@@ -122,7 +122,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice.PresentationModel
             catch (Exception exception)
             {
                 // Failures are logged under "TypeName.MethodName" and swallowed, so
-                // FilteredAccounts keeps its previous value.
+                // FilteredSCSuppliers keeps its previous value.
                 P2ExceptionHandler.LogException(exception
                     , string.Format("{0}.{1}", this.GetType().Name, MethodInfo.GetCurrentMethod().Name));
             }            
@@ -152,7 +152,7 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCSupplierInvoice.PresentationModel
                 SupplierList.Clear();
                 // After refresh, both lists come from CROrganisation.GetList.
                 SupplierList = CROrganisation.GetList;
-                FilteredAccounts = CROrganisation.GetList;
+                FilteredSCSuppliers = CROrganisation.GetList;
                 View.Model = this;
             }
             catch (Exception exception)
