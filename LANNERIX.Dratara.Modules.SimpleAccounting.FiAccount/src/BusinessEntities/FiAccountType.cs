@@ -17,7 +17,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities
         #region Cache
 
         private static List<FiAccountType> _fiAccountTypes = new List<FiAccountType>();
-        private static Dictionary<int, FiAccountType> _fiAccountDictionary = new Dictionary<int, FiAccountType>();
+        private static Dictionary<int, FiAccountType> _fiAccountTypeDictionary = new Dictionary<int, FiAccountType>();
         private static DateTime _lastCacheUpdate = DateTime.MinValue;
         #endregion
 
@@ -107,7 +107,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities
                 // The caches are cleared before the try block, so a failure while reading leaves
                 // them empty or partly filled.
                 _fiAccountTypes.Clear();
-                _fiAccountDictionary.Clear();
+                _fiAccountTypeDictionary.Clear();
                 //Get an instance of a DataContext.
                 string conString = ConfigurationSetUp.GetEntConnectionString("Business", LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.Properties.Settings.Default.EntityResources);
                 // Here the connection string lookup happens outside the try, so a failure there
@@ -134,7 +134,7 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities
                             _fiAccountTypes.Add(newFiAccountType);
                             // A duplicate ID makes Add throw; the catch logs it and keeps only the
                             // rows read before it.
-                            _fiAccountDictionary.Add(newFiAccountType.FiAccountTypeID, newFiAccountType);
+                            _fiAccountTypeDictionary.Add(newFiAccountType.FiAccountTypeID, newFiAccountType);
                         }
                         // The timestamp is set only after a complete read, so a failed load is
                         // retried on the next call.
@@ -162,8 +162,8 @@ namespace LANNERIX.Dratara.Modules.SimpleAccounting.FiAccount.BusinessEntities
             LoadAccountTypes();
 
             // An unknown ID yields null instead of an exception.
-            if (_fiAccountDictionary.ContainsKey(ID))
-                return _fiAccountDictionary[ID];
+            if (_fiAccountTypeDictionary.ContainsKey(ID))
+                return _fiAccountTypeDictionary[ID];
             else
                 return null;
         }

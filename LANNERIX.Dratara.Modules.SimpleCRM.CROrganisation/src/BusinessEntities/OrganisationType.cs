@@ -18,7 +18,7 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.BusinessEntities
         /// Holds the cached organisation types in database order; GetList returns this same
         /// instance, so callers see it cleared and refilled on reload.
         /// </summary>
-        private static List<OrganisationType> _countries = new List<OrganisationType>();
+        private static List<OrganisationType> _organisationTypes = new List<OrganisationType>();
         private static Dictionary<int, OrganisationType> _organisationTypeDictionary = new Dictionary<int, OrganisationType>();
         private static DateTime _lastCacheUpdate = DateTime.MinValue;
 
@@ -74,12 +74,12 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.BusinessEntities
             {
                 // An empty list forces a reload on every call, so an empty table or a failed load
                 // is retried each time rather than cached.
-                if (_lastCacheUpdate < DateTime.Now.AddMinutes(-1) || _countries.Count == 0)
+                if (_lastCacheUpdate < DateTime.Now.AddMinutes(-1) || _organisationTypes.Count == 0)
                 {
                     // Both collections are cleared before the query, so if loading throws they
                     // stay empty or partly filled until the next call.
                     _organisationTypeDictionary.Clear();
-                    _countries.Clear();
+                    _organisationTypes.Clear();
 
                     var connection = Dratara.Framework.Helper.Configuration.ConfigurationSetUp.GetEntConnectionString("Business", Properties.Settings.Default.EntityResources);
 
@@ -88,18 +88,18 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.BusinessEntities
 
                        List<CROrganisationType> list = c.CROrganisationType.Select(act => act).ToList();
 
-                       foreach (CROrganisationType country in list)
+                       foreach (CROrganisationType row in list)
                         {
                             OrganisationType newOrganisationType = new OrganisationType
                             {
-                                OrganisationTypeID = country.OrganisationTypeID,
-                                OrganisationTypeNameEn = country.OrganisationTypeNameEn,
-                                OrganisationTypeNameDe = country.OrganisationTypeNameDe,
-                                OrganisationTypeNameAr = country.OrganisationTypeNameAr
+                                OrganisationTypeID = row.OrganisationTypeID,
+                                OrganisationTypeNameEn = row.OrganisationTypeNameEn,
+                                OrganisationTypeNameDe = row.OrganisationTypeNameDe,
+                                OrganisationTypeNameAr = row.OrganisationTypeNameAr
                             };
 
                             
-                            _countries.Add(newOrganisationType);
+                            _organisationTypes.Add(newOrganisationType);
                             // Dictionary.Add throws on a duplicate ID; the catch below then logs
                             // it and leaves the cache partly filled with no timestamp set.
                             _organisationTypeDictionary.Add(newOrganisationType.OrganisationTypeID, newOrganisationType);
@@ -130,7 +130,7 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.BusinessEntities
             get
             {
                 LoadOrganisationTypes();
-                return _countries;
+                return _organisationTypes;
             }
         }
         

@@ -91,14 +91,14 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CROrganisation.BusinessEntities
 
                         List<CRRelationType> list = c.CRRelationType.Select(act => act).ToList();
 
-                        foreach (CRRelationType country in list)
+                        foreach (CRRelationType row in list)
                         {
                             RelationType newRelationType = new RelationType
                             {
-                                RelationTypeID = country.RelationTypeID,
-                                RelationTypeNameEn = country.RelationTypeNameEn,
-                                RelationTypeNameDe = country.RelationTypeNameDe,
-                                RelationTypeNameAr = country.RelationTypeNameAr
+                                RelationTypeID = row.RelationTypeID,
+                                RelationTypeNameEn = row.RelationTypeNameEn,
+                                RelationTypeNameDe = row.RelationTypeNameDe,
+                                RelationTypeNameAr = row.RelationTypeNameAr
                             };
 
 
