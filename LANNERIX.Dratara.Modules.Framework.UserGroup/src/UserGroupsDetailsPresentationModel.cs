@@ -512,15 +512,13 @@ namespace LANNERIX.Dratara.Modules.Framework.UserGroup
             try
             {
                 View.UpdateFocusedControl();
-                if (Save())
-                {
-                    MessageStack.Clear();
-                    // Model.Cancel runs only when the user confirms the warning. The view is
-                    // refreshed in either case.
-                    if (View.YellowStatusWarning(P2Translator.GetResource("UserGroupCancelConfirmation"),
-                                                 P2Translator.GetResource("TMsg_Warning")))
-                        this.Cancel();
-                }
+                MessageStack.Clear();
+                // Nothing is saved first: Model.Cancel reloads the stored group, which drops the
+                // edits. It runs only when the user confirms the warning. The view is refreshed
+                // in either case.
+                if (View.YellowStatusWarning(P2Translator.GetResource("UserGroupCancelConfirmation"),
+                                             P2Translator.GetResource("TMsg_Warning")))
+                    this.Cancel();
                 RefreshView();
             }
 

@@ -100,6 +100,7 @@ namespace LANNERIX.Dratara.Modules.Altatec.BedList.BusinessEntities
                 Status        = string.Empty;
                 Category    = string.Empty;
                 AccountNr   = null;
+                Companion   = false;
                 StockNr     = null;
                 Floor       = null;
                 CreatedBy = string.Empty;

@@ -243,7 +243,9 @@ namespace LANNERIX.Dratara.Modules.SimpleCRM.CRCorrespondence.BusinessEntities
                 DocumentType = string.Empty;
                 Subject = string.Empty;
                 DocumentDescription = string.Empty;
+                DocumentDate = DateTime.Now;
                 OrganisationID = default(int?);
+                ContactID = default(int?);
                 CreatedBy = string.Empty;
                 EditedBy = string.Empty;
                 WorkflowStatus ws = WorkflowStatus.GetInitialStatus(EntityName);

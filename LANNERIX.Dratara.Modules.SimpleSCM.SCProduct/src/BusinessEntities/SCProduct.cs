@@ -413,12 +413,16 @@ namespace LANNERIX.Dratara.Modules.SimpleSCM.SCProduct.BusinessEntities
             else
             {
                 this.ProductID = -1;
+                this.ProductCode = string.Empty;
+                this.FiAccountNo = string.Empty;
                 this.ProductNameEn = string.Empty;
                 this.ProductNameDe = string.Empty;
                 this.ProductNameAr = string.Empty;
                 this.Description = string.Empty;
                 this.PurchaseUnitEAN = string.Empty;
                 this.SellingUnitEAN = string.Empty;
+                this.PurchasePrice = 0;
+                this.DescriptionDocumentLink = string.Empty;
                 this.Note = string.Empty;
                 this.ProductTypeID = null;
                 this.ProductCategoryID = null;
